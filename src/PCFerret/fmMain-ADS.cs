@@ -8,20 +8,6 @@ namespace PCFerret
 {
     public partial class fmMain : Form
     {
-        /// <summary>
-        /// The ADS search runs on the UI thread and pumps messages with Application.DoEvents. These
-        /// static fields carry its state, counters and abort request across the recursion and the
-        /// event handlers.
-        /// </summary>
-        private static bool fADSRunning;
-        private static bool fUserAbort;
-        private static long dirCount;
-        private static long fileCount;
-        private static long streamCount;
-        private static bool lastAccessedDisabled;
-        private static int exeCount;
-        private static bool fADSActive;
-        private static bool fFFBTRunning;
 
 
 

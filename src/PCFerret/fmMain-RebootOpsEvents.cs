@@ -13,13 +13,6 @@ namespace PCFerret
     public partial class fmMain : Form
     {
         /// <summary>
-        /// Parallel to listviewRebootOperations.Items: the item at index i describes FileOps[i].
-        /// Code here reads FileOps by list index and removes entries from both together, so the two
-        /// must stay the same length and order.
-        /// </summary>
-        private static List<LanviTra.FileOperations> FileOps;
-
-        /// <summary>
         /// Fills the detail pane for the first selected row. Files get version, size and timestamp
         /// rows; folders get attribute and timestamp rows.
         /// </summary>

@@ -19,45 +19,6 @@ namespace PCFerret
 {
     public partial class fmMain : Form
     {
-        System.Windows.Forms.MenuStrip msMain;
-        private System.Windows.Forms.ToolStripButton TsBtnExit;
-        private System.Windows.Forms.ToolStripButton tsbGeneratePW;
-        private System.Windows.Forms.ToolStripButton tsbAnalyzeFile;
-        private System.Windows.Forms.ListView lvADS;
-        private System.Windows.Forms.TabControl tcMain;
-        private System.Windows.Forms.WebBrowser wbADSReport;
-        private System.Windows.Forms.PrintDialog pdADSReport;
-        private System.Windows.Forms.ToolStripButton tsbStopFFBT;
-        private System.Windows.Forms.ToolStripButton tsbViewFileFFBT;
-        private System.Windows.Forms.ToolStripButton tsbAnalyzeFileFFBT;
-        private System.Windows.Forms.ToolStripButton tsbDeleteFFBT;
-        private System.Windows.Forms.ToolStripButton tsbPrintFFBT;
-        private System.Windows.Forms.ToolStripButton tsbSaveFFBT;
-        private System.Windows.Forms.ListView lvFFBT;
-        private System.Windows.Forms.ToolStripMenuItem tmsFFBTRunFileAnalysis;
-        private System.Windows.Forms.ToolStripMenuItem tmsFFBTViewFile;
-        private System.Windows.Forms.ToolStripMenuItem tmsFFBTCopyPathToClipboard;
-        private System.Windows.Forms.ToolStripMenuItem tmsFFBTDelete;
-        private System.Windows.Forms.ToolStripMenuItem tmsFFBTPrintFileList;
-        private System.Windows.Forms.ToolStripMenuItem tmsFFBTSaveSelectedFiles;
-        private System.Windows.Forms.ToolStripButton tsbFileSuffixCom;
-        private System.Windows.Forms.ToolStripMenuItem tsFileSuffixCom;
-        private System.Windows.Forms.ToolStripButton tsbGoFFBT;
-
-        // Reference the child form.
-        fmFindFileByTypeSelection fmFFBT;
-
-        // Global variables.
-        static bool fUserAbort;
-        static bool lastAccessedDisabled;
-        static int exeCount;
-        static int dCountFFBT;
-        static int fCountFFBT;
-        static int matchCountFFBT;
-        static int mismatchCountFFBT;
-        static bool fFFBTRunning;
-        static bool firstTimeFFTBCalled;
-
         /// <summary>
         /// Builds an HTML report of the rows selected in lvADS, loads it into the hidden browser
         /// and prints it. It returns early when no valid printer exists, so the dialog never opens

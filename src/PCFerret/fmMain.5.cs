@@ -24,19 +24,6 @@ namespace PCFerret
     public partial class fmMain : Form
     {
 
-        #region "Global Local Variables"
-        private static bool fUserAbort = false;
-        private static Int64 dirCount;
-        private static Int64 fileCount = 0;
-        private static bool lastAccessedDisabled = false;
-
-        // Find File By Type
-        private static int matchCountFFBT = 0;
-        private static bool fFFBTRunning = false;
-        private static string[] lvItemList;
-
-        #endregion
-
         private void addItemToLv(string fname, string ext, string fPath)
         {
             //Set up items to be added to list view

@@ -23,7 +23,7 @@ namespace PCFerret
         private static List<LanviTra.FileOperations> FileOps = new List<LanviTra.FileOperations>();
 
         // single instance of fileid for array traversal
-        private static LanviTra.FileID fileID = new LanviTra.FileID();
+        private LanviTra.FileID fileID = new LanviTra.FileID();
 
         // bool to indicate that an export is running right now
         private static bool fFFBTRunning = false;
@@ -55,8 +55,8 @@ namespace PCFerret
         /// </summary>
         private static int dCountFFBT = 0;
         private static int fCountFFBT = 0;
-        private static int matchCountFFBT = 0;
-        private static int mismatchCountFFBT = 0;
+        private int matchCountFFBT = 0;
+        private int mismatchCountFFBT = 0;
 
         // user abort flag
         private static bool fUserAbort = false;

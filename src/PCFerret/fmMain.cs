@@ -14,7 +14,6 @@ namespace PCFerret
 {
     public partial class fmMain : Form
     {
-        private IContainer components;
         private MenuStrip msMain;
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem tsExit;
@@ -158,9 +157,6 @@ namespace PCFerret
         private ToolStripMenuItem tsTor;
         private ToolStripMenuItem tsmViewFile;
 
-        // Declare global variables
-        private static Boolean fADSRunning;
-        private static Boolean fFFBTRunning;
         /// <summary>
         /// The selection form is created once with the main form and reused, so its state carries
         /// over between searches.

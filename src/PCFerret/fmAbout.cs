@@ -1,0 +1,6 @@
+namespace PCFerret
+{
+    public class fmAbout : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PCFerret
+{
+    public class fmAddRebootEntry : System.Windows.Forms.Form
+    {
+    }
+}

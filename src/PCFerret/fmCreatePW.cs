@@ -1,0 +1,6 @@
+namespace PCFerret
+{
+    public class fmCreatePW : System.Windows.Forms.Form
+    {
+    }
+}

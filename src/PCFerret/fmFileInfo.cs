@@ -1,0 +1,8 @@
+namespace PCFerret
+{
+    public class fmFileInfo : System.Windows.Forms.Form
+    {
+        public string FQFN;
+        public string Caller;
+    }
+}

@@ -1,0 +1,6 @@
+namespace PCFerret
+{
+    public class fmSelectFiles : System.Windows.Forms.Form
+    {
+    }
+}

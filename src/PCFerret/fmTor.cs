@@ -1,0 +1,6 @@
+namespace PCFerret
+{
+    public class fmTor : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace PCFerret
+{
+    public class fmUpdate : System.Windows.Forms.Form
+    {
+        public string Version;
+    }
+}

@@ -5,7 +5,21 @@ namespace PCFerret
 {
     public partial class fmMain : Form
     {
-        private void UpdateStatus(string text, bool fNetworkDrive, bool fRefresh) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Shows "Status: " + text on the status line. fWait shows the wait cursor, for a step
+        /// that may take a while such as reading a network drive; fRefresh repaints the status
+        /// line at once, for callers that keep the UI thread busy.
+        /// </summary>
+        private void UpdateStatus(string text, bool fWait, bool fRefresh)
+        {
+            sslabelStatus.Text = "Status: " + text;
+            Cursor = fWait ? Cursors.WaitCursor : Cursors.Default;
+            if (fRefresh)
+            {
+                ssStatus.Refresh();
+            }
+        }
+
         private void RebootOptions() { throw new NotImplementedException(); }
         private void SystemDetailsThread() { throw new NotImplementedException(); }
         private void PrintSystemDetailsReport() { throw new NotImplementedException(); }

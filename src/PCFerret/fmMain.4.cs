@@ -286,13 +286,11 @@ namespace PCFerret
                         this.addItemToLv(fileName, fileExt, folder);
                         break;
                     }
-                    // This label is "Puffer" in extension mode but "Puffer (PUF)" in content mode
-                    // below, so the two branches answer to different item texts. This branch also
-                    // raises matchCountFFBT, which no other branch in this method does.
-                    if ((encryptionItem.ToString() == "Puffer") && (encryptedExt == "PUF"))
+                    // The Puffer item is "Puffer (PUF)", the same text the content branch below
+                    // compares; addItemToLv counts the match, as in every other branch.
+                    if ((encryptionItem.ToString() == "Puffer (PUF)") && (encryptedExt == "PUF"))
                     {
                         this.addItemToLv(fileName, fileExt, folder);
-                        this.matchCountFFBT++;
                         break;
                     }
                     continue;

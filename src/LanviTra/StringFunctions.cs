@@ -89,8 +89,7 @@ namespace LanviTra
                     if (outstr2 == null || outstr2 == "")
                     {
                         myarr[i] = "DN" + myarr[i];
-                        i++;
-                        myarr.RemoveAt(i);
+                        myarr.RemoveAt(i + 1);
                     }
                 }
 

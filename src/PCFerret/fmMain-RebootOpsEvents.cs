@@ -405,7 +405,7 @@ namespace PCFerret
             string currentTime;
             currentTime = DateTime.Now.ToString("h:mm:ss tt").ToLower();
 
-            string[] userdata = System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+            string[] userdata = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
 
 

@@ -588,7 +588,6 @@ namespace PCFerret
             // sfdReports
             // 
             this.sfdReports.AddExtension = false;
-            this.sfdReports.CheckFileExists = true;
             this.sfdReports.CheckPathExists = false;
             this.sfdReports.DefaultExt = "txt";
             this.sfdReports.FileName = "PCFerret-Report";

@@ -695,7 +695,7 @@ namespace PCFerret
             sDate = dt.ToString("MM/dd/yyyy");
             sTime = DateTime.Now.ToString("h:mm:ss tt").ToLower();
 
-            sUserInfo = WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+            sUserInfo = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             try
             {

@@ -37,7 +37,7 @@ namespace PCFerret
             // call turns "PM" into "pm".
             string sDate = DateTime.Now.ToString("MM/dd/yyyy");
             string sTime = DateTime.Now.ToString("h:mm:ss tt").ToLower();
-            string[] arrWindowsUserData = WindowsIdentity.GetCurrent().Name.ToString().Split(new char[] { '\\' });
+            string[] arrWindowsUserData = (Environment.UserDomainName + "\\" + Environment.UserName).Split(new char[] { '\\' });
             StringBuilder sb = new StringBuilder();
 
             if (wbADSReport.Document != null)

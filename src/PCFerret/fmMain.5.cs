@@ -422,7 +422,7 @@ namespace PCFerret
             // Lower-cased so the time reads, for example, "3:05:09 pm".
             string dat = DateTime.Now.ToString("h:mm:ss tt").ToLower();
 
-            String[] userComp = WindowsIdentity.GetCurrent().Name.ToString().Split('\\');
+            String[] userComp = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
 
             // Create report & ensure object is empty ...
             StringBuilder sb = new StringBuilder();

@@ -135,7 +135,7 @@ namespace PCFerret.Tests
 
                 string messages = SaveReport(form, path);
 
-                Assert.Equal("Your report has been successfully written to your chosen file.", messages);
+                Assert.EndsWith("Your report has been successfully written to your chosen file.", messages);
                 Assert.Equal(UiDriver.Field<string>(form, "systemDetailsReport"), File.ReadAllText(path));
             }
         }

@@ -260,63 +260,63 @@ namespace PCFerret
             // has to follow, and any index without a case shows no help.
             switch (tcMain.SelectedIndex)
             {
-                case 0: Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "12"); break;
-                case 1: Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "13"); break;
-                case 2: Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "14"); break;
-                case 3: Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "11"); break;
-                case 4: Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "21"); break;
+                case 0: Help.ShowHelp(this, PCFGlobals.helpPath, "12"); break;
+                case 1: Help.ShowHelp(this, PCFGlobals.helpPath, "13"); break;
+                case 2: Help.ShowHelp(this, PCFGlobals.helpPath, "14"); break;
+                case 3: Help.ShowHelp(this, PCFGlobals.helpPath, "11"); break;
+                case 4: Help.ShowHelp(this, PCFGlobals.helpPath, "21"); break;
             }
         }
 
         private void tpMain_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "12");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "12");
         }
 
         private void tpSystemDeatils_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "13");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "13");
         }
 
         private void wbRebootOperations_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "14");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "14");
         }
 
         private void tsmHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "10");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "10");
         }
 
         private void lblAdditionalInfo_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "14");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "14");
         }
 
         private void lvADS_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "11");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "11");
         }
 
         private void listviewRebootOperations_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "14");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "14");
         }
 
 
         private void tsbHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "14");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "14");
         }
 
         private void tsbSystemDetailsHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "13");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "13");
         }
 
         private void tsbADSHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "11");
+            Help.ShowHelp(this, PCFGlobals.helpPath, "11");
         }
 
 

@@ -179,7 +179,7 @@ namespace PCFerret
         {
             // Topic ids are passed as strings; the Find File By Type handlers below all open topic
             // "21".
-            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "12");
+            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, "12");
         }
 
         #region "Find File By Type Events"
@@ -215,17 +215,17 @@ namespace PCFerret
 
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "21");
+            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, "21");
         }
 
         private void lvFFBT_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "21");
+            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, "21");
         }
 
         private void tsFindFileByType_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, HelpNavigator.TopicId, "21");
+            System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, "21");
         }
 
         private void tsADS_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

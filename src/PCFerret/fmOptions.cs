@@ -116,17 +116,17 @@ namespace PCFerret
         /// </summary>
         private void pnlGeneral_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
-            System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, System.Windows.Forms.HelpNavigator.TopicId, "45");
+            System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, "45");
         }
 
         private void cbOptionsFFBTCheckOnStartup_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
-            System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, System.Windows.Forms.HelpNavigator.TopicId, "45");
+            System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, "45");
         }
 
         private void fmOptions_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
-            System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, System.Windows.Forms.HelpNavigator.TopicId, "45");
+            System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, "45");
         }
 
         /// <summary>

@@ -704,6 +704,7 @@ namespace PCFerret
             this.tsbViewADS.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbViewADS.Name = "tsbViewADS";
             this.tsbViewADS.Size = new System.Drawing.Size(23, 22);
+            this.tsbViewADS.Text = "View &ADS File";
             this.tsbViewADS.ToolTipText = "View ADS File";
             this.tsbViewADS.Click += new System.EventHandler(this.tsbViewADS_Click);
             // 

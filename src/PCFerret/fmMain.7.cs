@@ -51,7 +51,7 @@ namespace PCFerret
             string overwriteColumn;
             string imageKey;
             int splitAt;
-            char[] splitTrim = { '\\' };
+            char[] splitTrim = { '\\', '/' };
             LanviTra.FileOperations fileOp;
 
             lblBusy.Visible = true;
@@ -107,15 +107,15 @@ namespace PCFerret
                     fileOp.fqfnDest = dest;
                     fileOp.CurrentFileName = source;
 
-                    // Folders may end in a backslash, which is dropped before the split, so
-                    // "C:\Temp\Old\" lies in "C:\Temp".
-                    splitAt = source.TrimEnd(splitTrim).LastIndexOf('\\');
+                    // Folders may end in a separator ("\" on Windows, "/" elsewhere), which is
+                    // dropped before the split, so "C:\Temp\Old\" lies in "C:\Temp".
+                    splitAt = source.TrimEnd(splitTrim).LastIndexOfAny(splitTrim);
                     sourceFolder = (splitAt >= 0) ? source.Substring(0, splitAt) : "";
                     fileOp.CurrentPath = sourceFolder;
 
                     if (fileOp.Operation != 1)
                     {
-                        splitAt = dest.TrimEnd(splitTrim).LastIndexOf('\\');
+                        splitAt = dest.TrimEnd(splitTrim).LastIndexOfAny(splitTrim);
                         fileOp.DestinationFolder = (splitAt >= 0) ? dest.Substring(0, splitAt) : "";
                         fileOp.NewFileName = dest.TrimEnd(splitTrim).Substring(splitAt + 1);
 
@@ -236,49 +236,17 @@ namespace PCFerret
 
             // Each section is a heading and the HTML its source returns; the sources give "No
             // data available" when the system cannot be asked.
-            UpdateStatus("Reading Operating System details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Operating System</b></font></p>\n");
-            htmlText.Append("<p>" + WebUtility.HtmlEncode(OSVersionInfo.Name) + "<br>\n</p>\n");
-
-            UpdateStatus("Reading Security details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Security</b></font></p>\n");
-            htmlText.Append("<p>" + Security.GetSecurityDetails() + "</p>\n");
-
-            UpdateStatus("Reading User Account details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>User Accounts</b></font></p>\n");
-            htmlText.Append("<p>" + Accounts.GetUserAccountDetails() + "</p>\n");
-
-            UpdateStatus("Reading Drive details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Drives</b></font></p>\n");
-            htmlText.Append("<p>" + DriveDetails.GetDriveDetails() + "</p>\n");
-
-            UpdateStatus("Reading Memory details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Memory</b></font></p>\n");
-            htmlText.Append("<p>" + Memory.GetMemory() + "</p>\n");
-
-            UpdateStatus("Reading Video details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Video</b></font></p>\n");
-            htmlText.Append("<p>" + VideoDetails.GetVideoDetails() + "</p>\n");
-
-            UpdateStatus("Reading Monitor details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Monitor</b></font></p>\n");
-            htmlText.Append("<p>" + LanviTra.Monitor.GetMonitor() + "</p>\n");
-
-            UpdateStatus("Reading Network Adapter details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Network Adapters</b></font></p>\n");
-            htmlText.Append("<p>" + NetworkAdapter.GetAdapterName() + "</p>\n");
-
-            UpdateStatus("Reading Printer details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Printers</b></font></p>\n");
-            htmlText.Append("<p>" + Printers.GetPrinters() + "</p>\n");
-
-            UpdateStatus("Reading Sound Device details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>Sound Devices</b></font></p>\n");
-            htmlText.Append("<p>" + SoundDevices.GetSoundDevices() + "</p>\n");
-
-            UpdateStatus("Reading USB Controller details ...", true, true);
-            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>USB Controllers</b></font></p>\n");
-            htmlText.Append("<p>" + USBControllers.GetUSBControllers() + "</p>\n");
+            appendSystemDetailsSection(htmlText, "Operating System", () => WebUtility.HtmlEncode(OSVersionInfo.Name) + "<br>\n");
+            appendSystemDetailsSection(htmlText, "Security", Security.GetSecurityDetails);
+            appendSystemDetailsSection(htmlText, "User Accounts", Accounts.GetUserAccountDetails);
+            appendSystemDetailsSection(htmlText, "Drives", DriveDetails.GetDriveDetails);
+            appendSystemDetailsSection(htmlText, "Memory", Memory.GetMemory);
+            appendSystemDetailsSection(htmlText, "Video", VideoDetails.GetVideoDetails);
+            appendSystemDetailsSection(htmlText, "Monitor", LanviTra.Monitor.GetMonitor);
+            appendSystemDetailsSection(htmlText, "Network Adapters", NetworkAdapter.GetAdapterName);
+            appendSystemDetailsSection(htmlText, "Printers", Printers.GetPrinters);
+            appendSystemDetailsSection(htmlText, "Sound Devices", SoundDevices.GetSoundDevices);
+            appendSystemDetailsSection(htmlText, "USB Controllers", USBControllers.GetUSBControllers);
 
             htmlText.Append("<hr color=\"green\"; size=\"3\">\n");
             htmlText.Append("<br><div align=\"center\"><font size=\"2\" color=\"#C0C0C0\">" + PCFGlobals.htmlCopyrightMessage + "</font></div>\n");
@@ -288,6 +256,17 @@ namespace PCFerret
             wbSystemDetails.DocumentText = systemDetailsReport;
 
             UpdateStatus("Ready.", false, true);
+        }
+
+        /// <summary>
+        /// Appends one System Details section: its heading, then what its source returns, with
+        /// the status line saying which section is being read.
+        /// </summary>
+        private void appendSystemDetailsSection(StringBuilder htmlText, string heading, Func<string> source)
+        {
+            UpdateStatus("Reading " + heading + " details ...", true, true);
+            htmlText.Append("<hr color=\"green\"; size=\"1\">\n<p><font size=\"5\" color=\"#85C340\"><b>" + heading + "</b></font></p>\n");
+            htmlText.Append("<p>" + source() + "</p>\n");
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace Trinet.Core.IO.Ntfs
         public static IList<AlternateDataStreamInfo> ListAlternateDataStreams(FileSystemInfo file)
         {
             var result = new List<AlternateDataStreamInfo>();
-            string path = file.FullName;
+            string path = HostPath(file);
             long size = listxattr(path, null, IntPtr.Zero).ToInt64();
             if (size < 0)
             {
@@ -49,7 +49,7 @@ namespace Trinet.Core.IO.Ntfs
 
         public static bool AlternateDataStreamExists(FileSystemInfo file, string streamName)
         {
-            return getxattr(file.FullName, Prefix + streamName, null, IntPtr.Zero).ToInt64() >= 0;
+            return getxattr(HostPath(file), Prefix + streamName, null, IntPtr.Zero).ToInt64() >= 0;
         }
 
         /// <summary>
@@ -59,9 +59,18 @@ namespace Trinet.Core.IO.Ntfs
         {
             if (!AlternateDataStreamExists(file, streamName))
             {
-                throw new FileNotFoundException("No stream " + streamName, file.FullName + ":" + streamName);
+                throw new FileNotFoundException("No stream " + streamName, HostPath(file) + ":" + streamName);
             }
-            return new AlternateDataStreamInfo(file.FullName, streamName);
+            return new AlternateDataStreamInfo(HostPath(file), streamName);
+        }
+
+        /// <summary>
+        /// The file's path as libc takes it: the program joins folders and names with "\", which
+        /// Mono's MONO_IOMAP maps for managed file access only.
+        /// </summary>
+        private static string HostPath(FileSystemInfo file)
+        {
+            return file.FullName.Replace('\\', '/');
         }
 
         internal static byte[] Read(string path, string streamName)

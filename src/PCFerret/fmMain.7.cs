@@ -203,36 +203,12 @@ namespace PCFerret
         /// </summary>
         private void SystemDetailsThread()
         {
-            string version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string currentDate = DateTime.Now.ToString("MM/dd/yyyy");
-            string currentTime = DateTime.Now.ToString("h:mm:ss tt").ToLower();
             StringBuilder htmlText = new StringBuilder();
 
             UpdateStatus("Generating System Details Report ...", true, true);
 
-            htmlText.Append("<font face=\"Arial, Helvetica, sans-serif\">\n");
-            htmlText.Append("<p><font size=\"7\" color=\"#85C340\"><b>PC</font><font size=\"7\" color=\"#000000\">Ferret</b><br></font>");
-            htmlText.Append("<font color=\"#656668\">Version " + version + "</font></i></p>\n");
-            htmlText.Append("<hr color=\"green\"; size=\"3\">\n");
-
-            htmlText.Append("<div align=\"center\"><font size=\"6\">System Details Report</font></div><br>");
-            htmlText.Append("<div align=\"center\">");
-            htmlText.Append("  <table border=\"0\" cellspacing=\"0\" cellpadding=\"0\">");
-            htmlText.Append("    <tr>");
-            htmlText.Append("      <td <font size=\"4\">Report Created: &nbsp;&nbsp;</font></td>");
-            htmlText.Append("      <td <font size=\"4\">" + currentDate + " at " + currentTime + "</font></td>");
-            htmlText.Append("    </tr>");
-            htmlText.Append("    <tr>");
-            htmlText.Append("      <td <font size=\"4\">User Name: &nbsp;&nbsp;</font></td>");
-            htmlText.Append("      <td <font size=\"4\">" + WebUtility.HtmlEncode(Environment.UserName) + "</font></td>");
-            htmlText.Append("    </tr>");
-            htmlText.Append("    <tr>");
-            htmlText.Append("      <td <font size=\"4\">Computer Name: &nbsp;&nbsp;</font></td>");
-            htmlText.Append("      <td <font size=\"4\">" + WebUtility.HtmlEncode(Environment.UserDomainName) + "</font></td>");
-            htmlText.Append("    </tr>");
-            htmlText.Append("  </table>");
-            htmlText.Append("  </br>");
-            htmlText.Append("</div>");
+            // The same header as the saved ADS and FFBT reports.
+            writeReportHeaderToDisk(new StringWriter(htmlText), "System Details Report");
 
             // Each section is a heading and the HTML its source returns; the sources give "No
             // data available" when the system cannot be asked.

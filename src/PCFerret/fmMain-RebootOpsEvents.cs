@@ -13,6 +13,12 @@ namespace PCFerret
     public partial class fmMain : Form
     {
         /// <summary>
+        /// The Reboot Operations report last built by GetRebootOpsForPrintOrSave. Saving writes
+        /// this copy, since the browser's own cannot be read back on every platform.
+        /// </summary>
+        private string rebootOperationsReport;
+
+        /// <summary>
         /// Fills the detail pane for the first selected row. Files get version, size and timestamp
         /// rows; folders get attribute and timestamp rows.
         /// </summary>
@@ -37,9 +43,12 @@ namespace PCFerret
                 FileOps[itemNumber].isObsolete)
             {
                 lblAdditionalInfo.Text = "Additional Information";
-                wbAdditionalInfo.Document.OpenNew(true);
-                wbAdditionalInfo.Document.Write("");
-                wbAdditionalInfo.Document.OpenNew(true);
+                if (wbAdditionalInfo.Document != null)
+                {
+                    wbAdditionalInfo.Document.OpenNew(true);
+                    wbAdditionalInfo.Document.Write("");
+                    wbAdditionalInfo.Document.OpenNew(true);
+                }
                 return;
             }
 
@@ -74,7 +83,11 @@ namespace PCFerret
             }
 
 
-
+            // A browser with no engine (Mono's) has no document: the pane keeps only its title.
+            if (wbAdditionalInfo.Document == null)
+            {
+                return;
+            }
             wbAdditionalInfo.Document.OpenNew(true);
             
 
@@ -379,8 +392,8 @@ namespace PCFerret
             }
         }
         /// <summary>
-        /// Builds the HTML report in wbPrintRebootOperations from the rows currently in the list
-        /// view. Printing and saving both read the document from that control.
+        /// Builds the HTML report from the rows currently in the list view, keeps it in
+        /// rebootOperationsReport for saving and loads it into wbPrintRebootOperations for printing.
         /// </summary>
         private void GetRebootOpsForPrintOrSave()
         {
@@ -462,7 +475,8 @@ namespace PCFerret
 
             // Setting DocumentText loads the page asynchronously. Code that prints or reads the
             // document right after this call may still get the previous content.
-            wbPrintRebootOperations.DocumentText = htmlText.ToString();
+            rebootOperationsReport = htmlText.ToString();
+            wbPrintRebootOperations.DocumentText = rebootOperationsReport;
 
             UpdateStatus("Ready.", false, false);
 
@@ -502,8 +516,8 @@ namespace PCFerret
             {
                 try
                 {
-                    // Writes the HTML that was last loaded into the report browser, as UTF-8.
-                    File.WriteAllText(SaveReportDialog.FileName, wbPrintRebootOperations.DocumentText, Encoding.UTF8);
+                    // Writes the HTML that GetRebootOpsForPrintOrSave last built, as UTF-8.
+                    File.WriteAllText(SaveReportDialog.FileName, rebootOperationsReport, Encoding.UTF8);
                     MessageBox.Show("Report successfully written to disk", "PCFerret - Information");
                 }
                 catch

@@ -175,6 +175,50 @@ namespace PCFerret.Tests
             }
         }
 
+        /// <summary>Mono's browser has no document: a row click sets the pane's title and goes on.</summary>
+        [Fact]
+        public void ClickingAFileOrFolderRowTitlesThePaneWithItsPath()
+        {
+            WriteValue(@"\??\" + folder + @"\a.txt", "", @"\??\" + folder + @"\old\", "");
+            using (var form = new fmMain())
+            {
+                SystemDetailsReportTests.SelectTab(form, 2);
+                List(form).Handle.ToString();
+                Label title = UiDriver.Field<Label>(form, "lblAdditionalInfo");
+
+                List(form).Items[0].Selected = true;
+                UiDriver.Call(form, "listviewRebootOperations_Click", null, EventArgs.Empty);
+                Assert.Equal("Additional File Information: " + folder + @"\a.txt", title.Text);
+
+                List(form).Items[0].Selected = false;
+                List(form).Items[1].Selected = true;
+                UiDriver.Call(form, "listviewRebootOperations_Click", null, EventArgs.Empty);
+                Assert.Equal("Additional Folder Information: " + folder + @"\old", title.Text);
+            }
+        }
+
+        [Fact]
+        public void SaveReportWritesEveryListedSource()
+        {
+            WriteValue(@"\??\" + folder + @"\a.txt", "", @"\??\" + folder + @"\b.txt", @"\??\" + folder + @"\other\b.txt");
+            string path = folder + @"\reboot.html";
+            using (var form = new fmMain())
+            {
+                SystemDetailsReportTests.SelectTab(form, 2);
+                UiDriver.Field<SaveFileDialog>(form, "SaveReportDialog").FileName = path;
+
+                var messages = UiDriver.Run(() => UiDriver.Call(form, "saveReportToolStripMenuItem_Click", null, EventArgs.Empty), SystemDetailsReportTests.AnswerFileDialog);
+
+                Assert.Equal(new[] { "Report successfully written to disk" }, messages);
+                string html = File.ReadAllText(path);
+                Assert.Contains("Reboot Operations Report", html);
+                Assert.Contains(">" + Environment.UserName + "<", html);
+                Assert.Contains(">" + folder + @"\a.txt<", html);
+                Assert.Contains(">" + folder + @"\b.txt<", html);
+                Assert.Contains(PCFGlobals.htmlCopyrightMessage, html);
+            }
+        }
+
         /// <summary>The report's header splits the user's name at "\", which Mono's account name lacks.</summary>
         [Fact]
         public void PrintReportBuildsItsHeaderThenStopsWithoutAPrinter()

@@ -11,7 +11,8 @@ namespace PCFerret.Tests
 {
     /// <summary>
     /// The Reboot Operations tab against the Session Manager's PendingFileRenameOperations value in
-    /// Mono's file-backed registry (MONO_REGISTRY_PATH). Each test deletes the value at the end.
+    /// Mono's file-backed registry, which the run settings (PCFerret.Tests.runsettings) keep in the test
+    /// run's own folder through MONO_REGISTRY_PATH. Each test deletes the value at the end.
     /// (With SystemDetailsReportTests in one collection: see there.)
     /// </summary>
     [Collection("fmMain reports")]

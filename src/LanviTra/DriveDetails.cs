@@ -80,6 +80,7 @@ namespace LanviTra
                     wmiQString = "ASSOCIATORS OF {Win32_DiskPartition.DeviceID='" + oReturn["DeviceID"] +
                                  "'} WHERE AssocClass = Win32_DiskDriveToDiskPartition";
 
+                    oSearcher.Dispose();
                     oSearcher = new ManagementObjectSearcher(wmiQString);
 
                     ManagementObjectCollection partitions = oSearcher.Get();
@@ -87,7 +88,10 @@ namespace LanviTra
                     {
                         model = oReturn2["Model"].ToString();
                     }
+                    partitions.Dispose();
                 }
+                logicalDisks.Dispose();
+                oSearcher.Dispose();
 
                 return model;
             }

@@ -133,6 +133,7 @@ namespace LanviTra
                 {
                     SubKey = baseRegistryKey.OpenSubKey(myKey);
                     ValueName = SubKey.GetValue("DisplayName") as string;
+                    SubKey.Close();
                     // A service with no DisplayName gives null here, which never matches a
                     // non-null Product.
                     if (Product.Equals(ValueName, StringComparison.OrdinalIgnoreCase))
@@ -143,6 +144,7 @@ namespace LanviTra
                 }
                 catch { } // Continue loop if error encountered
             }
+            baseRegistryKey.Close();
 
             return Success;
         }     

@@ -24,6 +24,8 @@ sealed class SoundDevices
                     retStr = retStr + "<span style=\"background:#DCDCDC\"><b>Manufacturer: " + StringFunctions.FormatObjectString(oReturn, "Manufacturer", "Unknown") + "</b></span><br>\n";
                     retStr = retStr + "Product Name: " + StringFunctions.FormatObjectString(oReturn, "ProductName", "Unknown") + "<br>\n";
                 }
+                oReturnCollection.Dispose();
+                oSearcher.Dispose();
             }
             catch
             {

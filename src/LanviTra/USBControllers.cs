@@ -22,6 +22,8 @@ namespace LanviTra
                         retStr = retStr + "<span style=\"background:#DCDCDC\"><b>Manufacturer: " + StringFunctions.FormatObjectString(oReturn, "Manufacturer", "Unknown") + "</b></span><br>\n";
                         retStr = retStr + "Product Name: " + StringFunctions.FormatObjectString(oReturn, "Name", "Unknown") + "<br>\n";
                     }
+                    oReturnCollection.Dispose();
+                    oSearcher.Dispose();
                 }
                 catch
                 {

@@ -80,6 +80,8 @@ namespace LanviTra
                             retStr = retStr + "Installed Display Drivers: No data available<br>\n";
                         }
                     }
+                    oReturnCollection.Dispose();
+                    oSearcher.Dispose();
                 }
                 catch
                 {

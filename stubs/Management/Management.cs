@@ -25,7 +25,7 @@ namespace System.Management
         public string QueryString { get; private set; }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string scope;
         private readonly string queryString;
@@ -47,15 +47,20 @@ namespace System.Management
         {
             return new ManagementObjectCollection(ThisHost.Answer(scope, queryString));
         }
+
+        /// <summary>Nothing to release: each answer is read in full by Get.</summary>
+        public void Dispose() { }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
         internal ManagementObjectCollection(List<ManagementObject> objects) { this.objects = objects; }
 
         public IEnumerator GetEnumerator() { return objects.GetEnumerator(); }
+
+        public void Dispose() { }
     }
 
     public class ManagementObject

@@ -60,6 +60,7 @@ namespace LanviTra
                     return "ZIP, ZIPX or JAR";
                 case "ZLock Pro":
                 case "PKZip Empty archive file":
+                case "PKZip Multivolume archive file":
                     return "ZIP";
                 case "PKSFX Self-extracting executable compressed file":
                 case "PKLite":

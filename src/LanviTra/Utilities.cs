@@ -279,8 +279,7 @@ namespace LanviTra
 
         /// <summary>
         /// Names the archive format by the header's magic number, with the texts fmMain compares.
-        /// A spanned ZIP (PK 07 08) gets the same text as an empty one, which is the text the
-        /// Multivolume entry compares. PKLITE writes its name at offset 30 of an MZ header, so a
+        /// A spanned (multivolume) ZIP starts PK 07 08, an empty one PK 05 06. PKLITE writes its name at offset 30 of an MZ header, so a
         /// 32-byte header shows only its "PK"; PKSFX is marked at offset 526 and so is found only
         /// in a header at least that long.
         /// </summary>
@@ -300,8 +299,10 @@ namespace LanviTra
                 return "ZLock Pro";
             if (hasBytes(header, 0, 0x50, 0x4B, 0x03, 0x04))
                 return "PKZip, WinZip or JAR";
-            if (hasBytes(header, 0, 0x50, 0x4B, 0x05, 0x06) || hasBytes(header, 0, 0x50, 0x4B, 0x07, 0x08))
+            if (hasBytes(header, 0, 0x50, 0x4B, 0x05, 0x06))
                 return "PKZip Empty archive file";
+            if (hasBytes(header, 0, 0x50, 0x4B, 0x07, 0x08))
+                return "PKZip Multivolume archive file";
             if (hasText(header, 526, "PKSpX"))
                 return "PKSFX Self-extracting executable compressed file";
             if (hasText(header, 0, "MZ") && hasText(header, 30, "PK"))

@@ -13,7 +13,8 @@ namespace PCFerret
 
         /// <summary>
         /// Asks for the search options, then scans. If the drive is not NTFS, or the scan reports a
-        /// bad input, the method calls itself again so the user can change the selection.
+        /// bad input, the method calls itself again so the user can change the selection, and the
+        /// search that the retry runs is the only one.
         /// </summary>
         private void Ads()
         {
@@ -42,8 +43,7 @@ namespace PCFerret
 
             try
             {
-                // If the settings file is corrupt, FixConfigFile is called and the empty defaults
-                // above stay in place.
+                // If the settings file is corrupt, FixConfigFile is called and no search is run.
                 startLocation = (string)Properties.Settings.Default["ADSFileDir"];
                 searchPattern = (string)Properties.Settings.Default["ADSFiles"];
                 subDir = (bool)Properties.Settings.Default["ADSSubDir"];
@@ -53,6 +53,7 @@ namespace PCFerret
             catch (System.Configuration.ConfigurationErrorsException cex)
             {
                 Utilities.FixConfigFile(cex);
+                return;
             }
 
             fADSRunning = true;
@@ -64,16 +65,22 @@ namespace PCFerret
             if (!Utilities.isNTFSDrive(startLocation.Substring(0,1)))
             {                
                 MessageBox.Show("The chosen drive is not a NTFS formatted drive.\n\nAlternate Data Streams can only exist on NTFS formatted drives.\n\nTo continue, press the OK button and modify the folder selection.", "PCFerret - NTFS Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // After the retry returns, execution falls through into ProcessDirectory with this
-                // call's original, rejected location.
-                Ads();            
+                // A retry that searched has cleared fADSRunning, and this call ends. A cancelled
+                // retry leaves it set, and this call's location is scanned after all.
+                Ads();
+                if (!fADSRunning)
+                {
+                    return;
+                }
             }
 
             // A true result means the folder or pattern was rejected, so the options dialog is
-            // shown again.
+            // shown again, and the retry's search, if any, is the only one.
             if (ProcessDirectory(startLocation, searchPattern, subDir, includeDirADS, fIncludeZI, true))
             {
                 Ads();
+                fADSRunning = false;
+                return;
             }
 
 
@@ -216,10 +223,7 @@ namespace PCFerret
 
                     foreach (string subdirectory in subdirectoryEntries)
                     {
-                        // Each subdirectory is counted both here and again at the top of its own
-                        // ProcessDirectory call.
-                        dirCount++;
-
+                        // Each subdirectory is counted at the top of its own ProcessDirectory call.
                         Application.DoEvents();
 
                         if (fUserAbort)
@@ -271,9 +275,8 @@ namespace PCFerret
                         break;
                     }
 
-                    // When ZI is off, a file or folder that has a Zone.Identifier stream is
-                    // skipped as a whole: none of its streams are listed.
-                    if (ZI || !Trinet.Core.IO.Ntfs.FileSystem.AlternateDataStreamExists(fs, "Zone.Identifier"))
+                    // When ZI is off, Zone.Identifier streams are not listed; the other streams are.
+                    if (ZI || string.Compare(adsInfo.Name, "Zone.Identifier", true) != 0)
                     {
                         row[0] = adsInfo.FilePath.ToString();
                         if (fs.Extension == "")
@@ -300,37 +303,43 @@ namespace PCFerret
                         row[7] = fs.LastAccessTimeUtc.ToString() + (lastAccessedDisabled ? " *" : "");
                         row[8] = fs.LastWriteTimeUtc.ToString();
 
-                        // This test is on the file, not on the current stream, so every stream of
-                        // a file that has a zone marker is read as text and compared against the
-                        // zone table.
-                        if (Trinet.Core.IO.Ntfs.FileSystem.AlternateDataStreamExists(fs, "Zone.Identifier"))
+                        // Only a Zone.Identifier stream is read as text and compared against the
+                        // zone table. One that cannot be read shows "---".
+                        if (string.Compare(adsInfo.Name, "Zone.Identifier", true) == 0)
                         {
-                            using (TextReader tr = adsInfo.OpenText())
+                            try
                             {
-
-                                zoneId = tr.ReadToEnd();
-
-                                // Only these exact texts are recognised. Any other content,
-                                // including other line endings or extra lines, is flagged as
-                                // invalid.
-                                switch (zoneId)
+                                using (TextReader tr = adsInfo.OpenText())
                                 {
-                                    case "[ZoneTransfer]\r\nZoneId=1\r\n":
-                                        row[9] = "Trusted";
-                                        break;
-                                    case "[ZoneTransfer]\r\nZoneId=2\r\n":
-                                        row[9] = "Intranet";
-                                        break;
-                                    case "[ZoneTransfer]\r\nZoneId=3\r\n":
-                                        row[9] = "Internet";
-                                        break;
-                                    case "[ZoneTransfer]\r\nZoneId=4\r\n":
-                                        row[9] = "Untrusted";
-                                        break;
-                                    default:
-                                        row[9] = "THIS IS NOT A VALID ZONE IDENTIFIER!";
-                                        break;
+
+                                    zoneId = tr.ReadToEnd();
+
+                                    // Only these exact texts are recognised. Any other content,
+                                    // including other line endings or extra lines, is flagged as
+                                    // invalid.
+                                    switch (zoneId)
+                                    {
+                                        case "[ZoneTransfer]\r\nZoneId=1\r\n":
+                                            row[9] = "Trusted";
+                                            break;
+                                        case "[ZoneTransfer]\r\nZoneId=2\r\n":
+                                            row[9] = "Intranet";
+                                            break;
+                                        case "[ZoneTransfer]\r\nZoneId=3\r\n":
+                                            row[9] = "Internet";
+                                            break;
+                                        case "[ZoneTransfer]\r\nZoneId=4\r\n":
+                                            row[9] = "Untrusted";
+                                            break;
+                                        default:
+                                            row[9] = "THIS IS NOT A VALID ZONE IDENTIFIER!";
+                                            break;
+                                    }
                                 }
+                            }
+                            catch
+                            {
+                                row[9] = "---";
                             }
                         }
                         else

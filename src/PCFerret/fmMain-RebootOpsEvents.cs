@@ -418,7 +418,7 @@ namespace PCFerret
             string currentTime;
             currentTime = DateTime.Now.ToString("h:mm:ss tt").ToLower();
 
-            string[] userdata = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
+            string[] userdata = (Environment.MachineName + "\\" + Environment.UserName).Split('\\');
 
 
 

@@ -113,7 +113,7 @@ namespace PCFerret
             }
 
             // Determine what the last sort order was and change it.
-            if (e.Column == sorter.Column)
+            else if (e.Column == sorter.Column)
             {
                 if (sorter.Order == System.Windows.Forms.SortOrder.Ascending)
                     sorter.Order = System.Windows.Forms.SortOrder.Descending;
@@ -166,7 +166,7 @@ namespace PCFerret
             }
             else
             {
-                long.TryParse(lvADS.Items[lvADS.FocusedItem.Index].SubItems[0].Text, out iStandardFileSize);
+                iStandardFileSize = new FileInfo(frmHexView.ViewFQFN).Length;
 
                 frmHexView.StandardFileSize = iStandardFileSize;
             }
@@ -277,9 +277,10 @@ namespace PCFerret
             frmFileInfo.FQFN = ofdFileAnalysis.FileName;
             frmFileInfo.Caller = "Main";
 
-            DriveInfo diDrive = new DriveInfo(frmFileInfo.FQFN.Substring(0, 1));
+            // A UNC path (\\server\share) has no drive letter and is a network file.
+            DriveInfo diDrive = frmFileInfo.FQFN.StartsWith(@"\\") ? null : new DriveInfo(frmFileInfo.FQFN.Substring(0, 1));
 
-            if ("" + diDrive.DriveType == "Network")
+            if (diDrive == null || "" + diDrive.DriveType == "Network")
                 UpdateStatus("Getting Network Drive details. This may take a few seconds ...", true, true);
             else
                 UpdateStatus("Analyzing file. Please wait ...", false, true);
@@ -321,6 +322,8 @@ namespace PCFerret
 
         private static void checkForUpdate( bool onStartup)
         {
+            FtpWebResponse response = null;
+
             try
             {
                 String sCurVersion;
@@ -331,10 +334,15 @@ namespace PCFerret
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(@"ftp://updates.example/update.ver");
                 request.KeepAlive = false;
                 request.Method = WebRequestMethods.Ftp.DownloadFile;
+                // The login and the file travel over TLS (explicit FTPS), and the server's
+                // certificate is checked as usual. The account is read from the program's
+                // configuration file (App.config).
+                request.EnableSsl = true;
 
-                request.Credentials = new NetworkCredential("updater@updates.example", "<FTP_PASSWORD>");
+                request.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["UpdateUser"],
+                                                            System.Configuration.ConfigurationManager.AppSettings["UpdatePassword"]);
 
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                response = (FtpWebResponse)request.GetResponse();
 
                 Stream responseStream = response.GetResponseStream();
 
@@ -371,6 +379,12 @@ namespace PCFerret
             {
                 MessageBox.Show("Unable to download updates at this time.\n\nPlease try again later.", "PCFerret Update Check",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                // Closing the response also closes its stream, which the reader reads.
+                if (response != null)
+                    response.Close();
             }
         }
 
@@ -510,6 +524,7 @@ namespace PCFerret
                         }
                         catch
                         {
+                            MessageBox.Show("Unable to delete the file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         finally
                         {
@@ -695,7 +710,7 @@ namespace PCFerret
             sDate = dt.ToString("MM/dd/yyyy");
             sTime = DateTime.Now.ToString("h:mm:ss tt").ToLower();
 
-            sUserInfo = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
+            sUserInfo = (Environment.MachineName + "\\" + Environment.UserName).Split('\\');
 
             try
             {

@@ -37,7 +37,7 @@ namespace PCFerret
             // call turns "PM" into "pm".
             string sDate = DateTime.Now.ToString("MM/dd/yyyy");
             string sTime = DateTime.Now.ToString("h:mm:ss tt").ToLower();
-            string[] arrWindowsUserData = (Environment.UserDomainName + "\\" + Environment.UserName).Split(new char[] { '\\' });
+            string[] arrWindowsUserData = (Environment.MachineName + "\\" + Environment.UserName).Split(new char[] { '\\' });
             StringBuilder sb = new StringBuilder();
 
             if (wbADSReport.Document != null)
@@ -394,12 +394,16 @@ namespace PCFerret
             lastAccessedDisabled = Utilities.LastAccessDisabled();
 
             // A true result means the pattern or folder was rejected. The dialog is then shown
-            // again through a nested findFilesByType call so the user can correct it. Abort and
-            // normal completion both return false.
-            if (processFFBTDirectory(sDir, fmFFBT.tbFFBTFiles.Text, fmFFBT.cbFFBTSubDirs.Checked, true)) findFilesByType();
+            // again through a nested findFilesByType call so the user can correct it, and that
+            // call's search, if any, reports its own result. Abort and normal completion both
+            // return false.
+            if (processFFBTDirectory(sDir, fmFFBT.tbFFBTFiles.Text, fmFFBT.cbFFBTSubDirs.Checked, true))
+            {
+                findFilesByType();
+                return;
+            }
 
-            // The counters checked here are the ones left by the last search, including one
-            // started by a nested retry. No matches takes priority over the mismatch warning.
+            // No matches takes priority over the mismatch warning.
             if (matchCountFFBT == 0)
             {
                 MessageBox.Show("No files matched the criteria.", "PCFerret - Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

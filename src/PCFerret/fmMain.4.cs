@@ -112,28 +112,27 @@ namespace PCFerret
                 // In content mode the family comes from isMSOfficeFileFFBT, which reads the file
                 // itself.
                 validCheckString = LanviTra.Utilities.isMSOfficeFileFFBT(fqfn);
-                // Only the short codes MDB, XLS, PPT, PUB and DOC can get past this test. This
-                // means the rewrites below from DOCX, ASD, XLSX, ACCDB and PPTX back to the short
-                // code have no effect after this test.
+                // DOCX, ASD, XLSX, ACCDB and PPTX are first rewritten to their family's short code,
+                // which the test below compares.
+                if ((validCheckString == "DOCX") || (validCheckString == "ASD"))
+                {
+                    validCheckString = "DOC";
+                }
+                else if (validCheckString == "XLSX")
+                {
+                    validCheckString = "XLS";
+                }
+                else if (validCheckString == "ACCDB")
+                {
+                    validCheckString = "MDB";
+                }
+                else if (validCheckString == "PPTX")
+                {
+                    validCheckString = "PPT";
+                }
                 if ((((otherItem.ToString() == "Microsoft Access (ACCDB, MDB)") && (validCheckString == "MDB")) || ((otherItem.ToString() == "Microsoft Excel (XLSX, XLS)") && (validCheckString == "XLS"))) || (((otherItem.ToString() == "Microsoft PowerPoint (PPTX, PPT)") && (validCheckString == "PPT")) || (((otherItem.ToString() == "Microsoft Publisher (PUB)") && (validCheckString == "PUB")) || ((otherItem.ToString() == "Microsoft Word (DOCX, DOC, ASD)") && (validCheckString == "DOC")))))
                 {
                     this.addItemToLv(fileName, fileExt, folder);
-                    if ((validCheckString == "DOCX") || (validCheckString == "ASD"))
-                    {
-                        validCheckString = "DOC";
-                    }
-                    else if (validCheckString == "XLSX")
-                    {
-                        validCheckString = "XLS";
-                    }
-                    else if (validCheckString == "ACCDB")
-                    {
-                        validCheckString = "MDB";
-                    }
-                    else if (validCheckString == "PPTX")
-                    {
-                        validCheckString = "PPT";
-                    }
                     // The number passed to isFileExtensionValid picks the group that the real
                     // extension is checked against: 1 for Word, 4 for Excel, 2 for Access, 3 for
                     // PowerPoint and 5 for Publisher. The loop ends with no colour when the
@@ -1038,12 +1037,12 @@ namespace PCFerret
                     break;
                 }
                 // From here on, mismatches compare fileExt, which only ever holds the last
-                // extension part. So "x.tar.z" gives "Z", not "TAR.Z", and is marked red even
-                // though the name is right. The same holds for TAR.GZ and TAR.BZ2 in their lists.
+                // extension part, so the TAR.Z entries compare zipExt, which keeps "TAR.Z" whole.
+                // TAR.GZ and TAR.BZ2 names pass through their last part, GZ or BZ2.
                 if ((compressionItem.ToString() == "TAR.Z Using LZW (TAR.Z)") && (zipType == "TAR.Z Using standard (Lempel-Ziv-Welch) compression"))
                 {
                     this.addItemToLv(fileName, fileExt, folder);
-                    if (fileExt != "TAR.Z")
+                    if (zipExt != "TAR.Z")
                     {
                         this.lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                         this.mismatchCountFFBT++;
@@ -1053,7 +1052,7 @@ namespace PCFerret
                 if ((compressionItem.ToString() == "TAR.Z Using LZH (TAR.Z)") && (zipType == "TAR.Z Using LZH (Lempel-Ziv-Huffman) compression"))
                 {
                     this.addItemToLv(fileName, fileExt, folder);
-                    if (fileExt != "TAR.Z")
+                    if (zipExt != "TAR.Z")
                     {
                         this.lvFFBT.Items[lvFFBT.Items.Count - 1].BackColor = Color.Red;
                         this.mismatchCountFFBT++;
@@ -1070,10 +1069,7 @@ namespace PCFerret
                     }
                     break;
                 }
-                // The Multivolume entry is matched against the detector's "PKZip Empty archive
-                // file" result, the same one the Empty Archive entry uses. So either label,
-                // whichever is ticked first, claims an empty archive.
-                if ((compressionItem.ToString() == "PKZip Multivolume Archive (ZIP)") && (zipType == "PKZip Empty archive file"))
+                if ((compressionItem.ToString() == "PKZip Multivolume Archive (ZIP)") && (zipType == "PKZip Multivolume archive file"))
                 {
                     this.addItemToLv(fileName, fileExt, folder);
                     if (fileExt != "ZIP")

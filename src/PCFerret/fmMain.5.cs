@@ -41,11 +41,13 @@ namespace PCFerret
             try
             {
                 // Length throws if the file vanished after it was found; the error is shown and
-                // the row is still added. With comma grouping, 1234567 becomes "1,234,567".
+                // the row is still added, with "---" for its size. With comma grouping, 1234567
+                // becomes "1,234,567".
                 lvItemList[4] = string.Format("{0:N0}", newFileInfo.Length);
             }
             catch (Exception ex)
             {
+                lvItemList[4] = "---";
                 System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
             }
 
@@ -195,9 +197,8 @@ namespace PCFerret
                 lvFFBT.ListViewItemSorter = sorter;
             }
 
-            // A new sorter starts Ascending with this column, and the check here then flips it, so
-            // the first click on any column sorts descending and the next click ascending.
-            if (e.Column == sorter.Column)
+            // A new sorter starts Ascending with this column; a click on its column again flips it.
+            else if (e.Column == sorter.Column)
             {
                 if (sorter.Order == SortOrder.Ascending)
                     sorter.Order = SortOrder.Descending;
@@ -251,12 +252,13 @@ namespace PCFerret
 
             frm.Caller = "Main";
 
-            // Check for network drives to avoid crashing the app ...
-            DriveInfo driveInfo = new DriveInfo(frm.FQFN.Substring(0, 1));
+            // Check for network drives to avoid crashing the app ... A UNC path (\\server\share)
+            // has no drive letter and is a network file.
+            DriveInfo driveInfo = frm.FQFN.StartsWith(@"\\") ? null : new DriveInfo(frm.FQFN.Substring(0, 1));
 
             // DriveType is compared by its enum name; network drives get a slower-lookup notice
             // before the dialog opens.
-            if (driveInfo.DriveType.ToString() == "Network")
+            if (driveInfo == null || driveInfo.DriveType.ToString() == "Network")
             {
                 UpdateStatus("Getting Network Drive details. This may take a few seconds ...", true, true);
             }
@@ -294,7 +296,7 @@ namespace PCFerret
             frm.Caller = "Main";
             frm.ViewFQFN = lvFFBT.Items[lvFFBT.FocusedItem.Index].SubItems[0].Text + "\\" + lvFFBT.Items[lvFFBT.FocusedItem.Index].SubItems[1].Text;
 
-            Int64.TryParse(frm.ViewFQFN, out fSize);
+            Int64.TryParse(lvFFBT.Items[lvFFBT.FocusedItem.Index].SubItems[4].Text.Replace(",", null), out fSize);
             frm.StandardFileSize = fSize;
             
             // The current status text, less its first eight characters, is kept so it can be put
@@ -422,7 +424,7 @@ namespace PCFerret
             // Lower-cased so the time reads, for example, "3:05:09 pm".
             string dat = DateTime.Now.ToString("h:mm:ss tt").ToLower();
 
-            String[] userComp = (Environment.UserDomainName + "\\" + Environment.UserName).Split('\\');
+            String[] userComp = (Environment.MachineName + "\\" + Environment.UserName).Split('\\');
 
             // Create report & ensure object is empty ...
             StringBuilder sb = new StringBuilder();

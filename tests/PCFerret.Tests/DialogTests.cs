@@ -59,13 +59,55 @@ namespace PCFerret.Tests
 
                     var rows = UiDriver.Field<ListView>(form, "lvADS").Items.Cast<ListViewItem>()
                         .Select(i => Path.GetFileName(i.SubItems[0].Text) + ":" + i.SubItems[3].Text);
-                    Assert.Equal(new[] { Path.GetFileName(dir) + ":dirnote", "a.txt:note" }.OrderBy(r => r), rows.OrderBy(r => r));
+                    // With zone streams left out, c.txt's other stream is still listed.
+                    Assert.Equal(new[] { Path.GetFileName(dir) + ":dirnote", "a.txt:note", "c.txt:other" }.OrderBy(r => r), rows.OrderBy(r => r));
                 }
             }
             finally
             {
                 RestoreAdsSettings(saved);
                 Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AdsRetryAfterTheDriveErrorSearchesOnlyTheFolderChosenLast()
+        {
+            string first = NewTempDir();
+            string second = NewTempDir();
+            object[] saved = SaveAdsSettings();
+            try
+            {
+                SetStream(NewFile(first, "a.txt"), "note", "x");
+                SetStream(NewFile(second, "b.txt"), "note", "x");
+                using (var form = new fmMain())
+                {
+                    int shown = 0;
+                    // Each folder is refused (no NTFS here) and the dialog reopens; the third time
+                    // it is cancelled, and the folder chosen last is searched once.
+                    List<string> messages = UiDriver.Run(() => UiDriver.Call(form, "callADS"), dlg =>
+                    {
+                        if (!(dlg is fmSelectFiles) || shown++ == 2)
+                        {
+                            return false;
+                        }
+                        UiDriver.Field<TextBox>(dlg, "tbADSFolder").Text = shown == 1 ? first : second;
+                        UiDriver.Field<Button>(dlg, "btnOK").PerformClick();
+                        return true;
+                    });
+
+                    Assert.Equal(new[] { "b.txt:note" }, UiDriver.Field<ListView>(form, "lvADS").Items.Cast<ListViewItem>()
+                        .Select(i => Path.GetFileName(i.SubItems[0].Text) + ":" + i.SubItems[3].Text));
+                    Assert.Equal(3, messages.Count);
+                    Assert.Equal("Search Complete. See Status Line for details.", messages[2]);
+                    Assert.False(UiDriver.Field<bool>(form, "fADSRunning"));
+                }
+            }
+            finally
+            {
+                RestoreAdsSettings(saved);
+                Directory.Delete(first, true);
+                Directory.Delete(second, true);
             }
         }
 

@@ -131,6 +131,7 @@ namespace PCFerret.Tests
                 case "mov": return B(0, 0, 0, 0x14, "ftypqt  ");
                 case "zip": return Zip("a.txt");
                 case "emptyzip": return Zip();
+                case "spannedzip": return B("PK", 7, 8, "PK", 3, 4);
                 case "zlock": return B("PK", 3, 4, 0x14, 0, 1, 0, 0x63, 0, 0, 0, 0, 0);
                 case "gzip":
                     var memory = new MemoryStream();
@@ -300,6 +301,7 @@ namespace PCFerret.Tests
         [InlineData(false, "clbExecutable", "Registry File (REG)", "keys.txt", "reg", "keys.txt|TXT|Red")]
         [InlineData(false, "clbOther", "Microsoft Word (DOCX, DOC, ASD)", "letter.txt", "doc", "letter.txt|TXT|Red")]
         [InlineData(false, "clbOther", "Microsoft Word (DOCX, DOC, ASD)", "letter.asd", "doc", "letter.asd|ASD|")]
+        [InlineData(false, "clbOther", "Microsoft Word (DOCX, DOC, ASD)", "letter.docx", "docx", "letter.docx|DOCX|")]
         [InlineData(false, "clbOther", "Microsoft Excel (XLSX, XLS)", "sheet.doc", "xls", "sheet.doc|DOC|Red")]
         [InlineData(false, "clbOther", "Adobe (PDF, FDF, AI)", "paper.txt", "pdf", "paper.txt|TXT|Red")]
         [InlineData(false, "clbEncryption", "Puffer (PUF)", "vault.bin", "puf", "vault.bin|BIN|Red")]
@@ -309,6 +311,9 @@ namespace PCFerret.Tests
         [InlineData(false, "clbCompression", "Gzip (GZ, TGZ, TAR.GZ)", "logs.dat", "gzip", "logs.dat|DAT|Red")]
         [InlineData(false, "clbCompression", "PKZip, WinZip, Jar (ZIP[X], JAR)", "app.jar", "zip", "app.jar|JAR|")]
         [InlineData(false, "clbCompression", "PKZip, WinZip, Jar (ZIP[X], JAR)", "report.zip", "docx", null)]
+        [InlineData(false, "clbCompression", "PKZip Multivolume Archive (ZIP)", "parts.zip", "spannedzip", "parts.zip|ZIP|")]
+        [InlineData(false, "clbCompression", "PKZip Multivolume Archive (ZIP)", "none.zip", "emptyzip", null)]
+        [InlineData(false, "clbCompression", "TAR.Z Using LZW (TAR.Z)", "src.tar.z", "tarz", "src.tar.z|Z|")]
         [InlineData(true, "clbEncryption", "Puffer (PUF)", "vault.puf", "text", "vault.puf|PUF|")]
         [InlineData(true, "clbOther", "Microsoft Word (DOCX, DOC, ASD)", "draft.asd", "text", "draft.asd|ASD|")]
         [InlineData(true, "clbCompression", "Gzip (GZ, TGZ, TAR.GZ)", "logs.tar.gz", "text", "logs.tar.gz|TAR.GZ|")]
@@ -348,6 +353,8 @@ namespace PCFerret.Tests
             Assert.Equal(0, setxattr(file, "user.payload", program, (IntPtr)program.Length, 0));
             Assert.Equal(0, setxattr(file, "user.evil.exe", new byte[] { 1 }, (IntPtr)1, 0));
             Assert.Equal(0, setxattr(file, "user.notes", Encoding.ASCII.GetBytes("hello"), (IntPtr)5, 0));
+            byte[] zone = Encoding.ASCII.GetBytes("[ZoneTransfer]\r\nZoneId=3\r\n");
+            Assert.Equal(0, setxattr(file, "user.Zone.Identifier", zone, (IntPtr)zone.Length, 0));
             Settings.Default.ADSFileDir = folder;
             Settings.Default.ADSFiles = "*.*";
             Settings.Default.ADSSubDir = false;
@@ -371,10 +378,11 @@ namespace PCFerret.Tests
                     Assert.StartsWith("The chosen drive is not a NTFS formatted drive.", messages[0]);
                     Assert.StartsWith("Files suspected of being executable", messages.Last());
                     var rows = UiDriver.Field<ListView>(form, "lvADS").Items.Cast<ListViewItem>()
-                        .OrderBy(row => row.SubItems[3].Text).Select(row => row.SubItems[3].Text + "|" + (row.BackColor == Color.Red)).ToList();
-                    Assert.Equal(new[] { "evil.exe|True", "notes|False", "payload|True" }, rows);
+                        .OrderBy(row => row.SubItems[3].Text, StringComparer.Ordinal).Select(row => row.SubItems[3].Text + "|" + row.SubItems[9].Text + "|" + (row.BackColor == Color.Red)).ToList();
+                    // Only the zone stream is read as a zone marker.
+                    Assert.Equal(new[] { "Zone.Identifier|Internet|False", "evil.exe|---|True", "notes|---|False", "payload|---|True" }, rows);
                 }
-                Assert.Equal(3, Utilities.countADS(file));
+                Assert.Equal(4, Utilities.countADS(file));
                 string copy = Path.Combine(folder, "payload.ADS");
                 Assert.True(Utilities.copyADSFile(file + ":payload", copy, program.Length));
                 Assert.Equal(program, File.ReadAllBytes(copy));

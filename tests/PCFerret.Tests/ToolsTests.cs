@@ -187,7 +187,8 @@ namespace PCFerret.Tests
 
         /// <summary>
         /// Runs checkForUpdate against the update server stand-in on 127.0.0.1 port 21, offering
-        /// the given text as update.ver. Needs root (port 21) and the /etc/hosts line of
+        /// the given text as update.ver over FTPS, with the stand-in's certificate in the test
+        /// run's own Mono trust store. Needs root (port 21) and the /etc/hosts line of
         /// stubs/update-server/README.md; it checks the line first, so that without it no name
         /// lookup for updates.example leaves the machine.
         /// </summary>
@@ -198,6 +199,7 @@ namespace PCFerret.Tests
         [InlineData("1.0.0.10000", false, "Unable to download updates at this time.\n\nPlease try again later.", null)]
         public void CheckForUpdateComparesTheServersVersionWithItsOwn(string offered, bool onStartup, string message, string shown)
         {
+            const string TlsDir = "/tmp/PCFerret.Tests/update-server";
             Assert.True(File.ReadAllLines("/etc/hosts").Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
                 .Any(f => f.Length > 1 && f[0] == "127.0.0.1" && f.Contains("updates.example")),
                 "updates.example must point at 127.0.0.1 in /etc/hosts: see stubs/update-server/README.md");
@@ -205,7 +207,7 @@ namespace PCFerret.Tests
             string root = Path.Combine(Path.GetTempPath(), "pcferret-update-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
             Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                "\"" + FindInRepository("stubs/update-server/serve.py") + "\" --version " + offered + " --root \"" + root + "\" --port 21")
+                "\"" + FindInRepository("stubs/update-server/serve.py") + "\" --version " + offered + " --root \"" + root + "\" --port 21 --tls-dir " + TlsDir)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -214,6 +216,10 @@ namespace PCFerret.Tests
             try
             {
                 WaitForPort(21, server);
+                Process trust = Process.Start(new ProcessStartInfo("cert-sync", "--user " + TlsDir + "/updates.example.pem") { UseShellExecute = false, RedirectStandardOutput = true });
+                trust.StandardOutput.ReadToEnd();
+                trust.WaitForExit();
+                Assert.Equal(0, trust.ExitCode);
                 string label = null;
                 var messages = UiDriver.Run(() => typeof(fmMain).GetMethod("checkForUpdate", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { onStartup }), form =>
                 {

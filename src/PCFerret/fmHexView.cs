@@ -38,8 +38,8 @@ namespace PCFerret
         }
 
         /// <summary>
-        /// The callers pass no usable size for a standard file (StandardFileSize is parsed from
-        /// the path text), so the size shown is always the length of the stream that was opened.
+        /// The size shown is always the length of the stream that was opened, not the size the
+        /// caller passed.
         /// A file or stream that cannot be read is reported on the status line, and the view stays
         /// empty.
         /// </summary>

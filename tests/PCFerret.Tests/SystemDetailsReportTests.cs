@@ -79,7 +79,7 @@ namespace PCFerret.Tests
                 Assert.Contains("Version " + typeof(fmMain).Assembly.GetName().Version, html);
                 Assert.Contains("Report Created: ", html);
                 Assert.Contains(">" + Environment.UserName + "<", html);
-                Assert.Contains(">" + Environment.UserDomainName + "<", html);
+                Assert.Contains(">" + Environment.MachineName + "<", html);
                 Assert.Contains(OSVersionInfo.Name, html);
                 int at = 0;
                 foreach (string section in Sections)
@@ -185,7 +185,7 @@ namespace PCFerret.Tests
 
                 string html = File.ReadAllText(path);
                 Assert.Contains("User Name: &nbsp;&nbsp;</font></td>      <td <font size=\"4\">" + Environment.UserName + "<", html);
-                Assert.Contains("Computer Name: &nbsp;&nbsp;</font></td>      <td <font size=\"4\">" + Environment.UserDomainName + "<", html);
+                Assert.Contains("Computer Name: &nbsp;&nbsp;</font></td>      <td <font size=\"4\">" + Environment.MachineName + "<", html);
             }
         }
     }

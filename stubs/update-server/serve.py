@@ -5,8 +5,8 @@ PCFerret's update check (fmMain.checkForUpdate) downloads ftp://updates.example/
 TLS (explicit FTPS), logging in with the account in the program's configuration file
 (src/PCFerret/App.config), and compares the file's text with its own assembly version. That
 server is not reachable from here, so this script serves a folder over FTPS on this machine with
-the same user and password. With --version it first writes update.ver (the version text alone, no
-newline) into the folder.
+the user and password it reads from the same file. With --version it first writes update.ver
+(the version text alone, no newline) into the folder.
 
 Its certificate, for updates.example, is made on the first start in the --tls-dir folder and
 kept there; a client trusts it with `cert-sync --user DIR/updates.example.pem`.
@@ -21,14 +21,18 @@ import shutil
 import signal
 import sys
 import tempfile
+import xml.etree.ElementTree as ElementTree
 
 from OpenSSL import crypto
 from pyftpdlib.authorizers import DummyAuthorizer
 from pyftpdlib.handlers import TLS_FTPHandler
 from pyftpdlib.servers import FTPServer
 
-USER = "updater@updates.example"
-PASSWORD = "<FTP_PASSWORD>"
+# The account comes from the program's own configuration file, so it is kept in one place.
+APP_CONFIG = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "..", "src", "PCFerret", "App.config")
+SETTINGS = {e.get("key"): e.get("value") for e in ElementTree.parse(APP_CONFIG).iter("add")}
+USER = SETTINGS["UpdateUser"]
+PASSWORD = SETTINGS["UpdatePassword"]
 HOST_NAME = "updates.example"
 
 

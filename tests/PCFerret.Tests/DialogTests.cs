@@ -227,7 +227,7 @@ namespace PCFerret.Tests
                         return true;
                     });
 
-                    // The texts CheckForFFBTmatch compares (fmMain.4.cs).
+                    // The texts CheckForFFBTmatch compares (fmMain-FFBTMatch.cs).
                     Assert.Equal(new[]
                     {
                         new[] { "Adobe (PDF, FDF, AI)", "Microsoft Access (ACCDB, MDB)", "Microsoft Excel (XLSX, XLS)", "Microsoft PowerPoint (PPTX, PPT)", "Microsoft Publisher (PUB)", "Microsoft Word (DOCX, DOC, ASD)" },

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -16,16 +15,13 @@ namespace Be.HexEditor {
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), DebuggerNonUserCode]
     internal class images
     {
-        // Fields
         private static ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
 
-        // Methods
         internal images()
         {
         }
 
-        // Properties
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static ResourceManager ResourceManager
         {
@@ -33,8 +29,7 @@ namespace Be.HexEditor {
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager manager = new ResourceManager("Be.HexEditor.images", typeof(images).Assembly);
-                    resourceMan = manager;
+                    resourceMan = new ResourceManager("Be.HexEditor.images", typeof(images).Assembly);
                 }
                 return resourceMan;
             }
@@ -55,64 +50,56 @@ namespace Be.HexEditor {
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("CopyHS", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("CopyHS", resourceCulture);
             }
         }
         internal static Bitmap CutHS
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("CutHS", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("CutHS", resourceCulture);
             }
         }
         internal static Bitmap FindHS
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("FindHS", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("FindHS", resourceCulture);
             }
         }
         internal static Bitmap FindNextHS
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("FindNextHS", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("FindNextHS", resourceCulture);
             }
         }
         internal static Bitmap Logo
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Logo", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("Logo", resourceCulture);
             }
         }
         internal static Bitmap openHS
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("openHS", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("openHS", resourceCulture);
             }
         }
         internal static Bitmap PasteHS
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("PasteHS", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("PasteHS", resourceCulture);
             }
         }
         internal static Bitmap saveHS
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("saveHS", resourceCulture));
-                return (Bitmap)objectValue;
+                return (Bitmap)ResourceManager.GetObject("saveHS", resourceCulture);
             }
         }
     }

@@ -574,7 +574,7 @@ namespace PCFerret
             }
         }
 
-        private void tsm_Click(object sender, System.EventArgs e)
+        private void tsmSave_Click(object sender, System.EventArgs e)
         {
             saveADSReport();
         }

@@ -66,7 +66,7 @@ namespace PCFerret
             matchCountFFBT += 1;
         }
 
-        private void tbsStopFFBT_Click(object sender, EventArgs e)
+        private void tsbStopFFBT_Click(object sender, EventArgs e)
         {
             DialogResult drAns;
 
@@ -214,7 +214,7 @@ namespace PCFerret
             lvFFBT.Sort();
         }
 
-        private void toolStripButton11_Click(object sender, EventArgs e)
+        private void tsbFFBTHelp_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.Help.ShowHelp(this, PCFGlobals.helpPath, "21");
         }
@@ -705,7 +705,7 @@ namespace PCFerret
             frm.Dispose();
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void tsbFileSuffixCom_Click(object sender, EventArgs e)
         {
             // Make sure we query the correct index or lvFFBT item ....
             string ext = lvFFBT.Items[lvFFBT.SelectedIndices[0]].SubItems[2].Text;

@@ -173,12 +173,12 @@ namespace PCFerret
             tcMain_SelectedIndexChanged(sender, e);
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void tsbPrintSystemDetailsReport_Click(object sender, EventArgs e)
         {
             PrintSystemDetailsReport();
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void tsbSaveSystemDetailsReport_Click(object sender, EventArgs e)
         {
             saveSystemDetailsReport();
         }
@@ -278,7 +278,7 @@ namespace PCFerret
             Help.ShowHelp(this, PCFGlobals.helpPath, "13");
         }
 
-        private void wbRebootOperations_HelpRequested(object sender, HelpEventArgs hlpevent)
+        private void tpRebootOperations_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             Help.ShowHelp(this, PCFGlobals.helpPath, "14");
         }

@@ -163,7 +163,7 @@ namespace PCFerret
 
         }
 
-        private void cmsRebootops_Click(object sender, EventArgs e)
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
            RebootOptions();
         }

@@ -96,7 +96,7 @@ namespace PCFerret
             this.tpSystemDeatils = new System.Windows.Forms.TabPage();
             this.tsSystemDetails = new System.Windows.Forms.ToolStrip();
             this.tsBtnRefresh = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.tsbPrintSystemDetailsReport = new System.Windows.Forms.ToolStripButton();
             this.tsbSaveSystemDetailsReport = new System.Windows.Forms.ToolStripButton();
             this.tsbSystemDetailsHelp = new System.Windows.Forms.ToolStripButton();
             this.wbSystemDetails = new System.Windows.Forms.WebBrowser();
@@ -150,7 +150,7 @@ namespace PCFerret
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbPrintFFBT = new System.Windows.Forms.ToolStripButton();
             this.tsbSaveFFBT = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
+            this.tsbFFBTHelp = new System.Windows.Forms.ToolStripButton();
             this.ilTabs = new System.Windows.Forms.ImageList(this.components);
             this.saveCopyADSToFile = new System.Windows.Forms.SaveFileDialog();
             this.sfdADSReport = new System.Windows.Forms.SaveFileDialog();
@@ -445,7 +445,7 @@ namespace PCFerret
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.ToolTipText = "Refresh Display";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.cmsRebootops_Click);
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // deleteRowToolStripMenuItem
             // 
@@ -571,7 +571,7 @@ namespace PCFerret
             this.tsmSave.Size = new System.Drawing.Size(233, 22);
             this.tsmSave.Text = "&Save Selected Result(s)";
             this.tsmSave.ToolTipText = "Save Selected Result(s)";
-            this.tsmSave.Click += new System.EventHandler(this.tsm_Click);
+            this.tsmSave.Click += new System.EventHandler(this.tsmSave_Click);
             // 
             // ssStatus
             // 
@@ -818,7 +818,7 @@ namespace PCFerret
             this.tpRebootOperations.TabIndex = 2;
             this.tpRebootOperations.Text = "Reboot Operations";
             this.tpRebootOperations.UseVisualStyleBackColor = true;
-            this.tpRebootOperations.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.wbRebootOperations_HelpRequested);
+            this.tpRebootOperations.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.tpRebootOperations_HelpRequested);
             // 
             // lblBusy
             // 
@@ -1014,7 +1014,7 @@ namespace PCFerret
             this.tsSystemDetails.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsSystemDetails.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsBtnRefresh,
-            this.toolStripButton4,
+            this.tsbPrintSystemDetailsReport,
             this.tsbSaveSystemDetailsReport,
             this.tsbSystemDetailsHelp});
             this.tsSystemDetails.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
@@ -1034,15 +1034,15 @@ namespace PCFerret
             this.tsBtnRefresh.ToolTipText = "Refresh";
             this.tsBtnRefresh.Click += new System.EventHandler(this.tsBtnRefresh_Click);
             // 
-            // toolStripButton4
+            // tsbPrintSystemDetailsReport
             // 
-            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton4.Image = global::PCFerret.Properties.Resources.Print16X16;
-            this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton4.ToolTipText = "Print Report";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.tsbPrintSystemDetailsReport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbPrintSystemDetailsReport.Image = global::PCFerret.Properties.Resources.Print16X16;
+            this.tsbPrintSystemDetailsReport.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbPrintSystemDetailsReport.Name = "tsbPrintSystemDetailsReport";
+            this.tsbPrintSystemDetailsReport.Size = new System.Drawing.Size(23, 22);
+            this.tsbPrintSystemDetailsReport.ToolTipText = "Print Report";
+            this.tsbPrintSystemDetailsReport.Click += new System.EventHandler(this.tsbPrintSystemDetailsReport_Click);
             // 
             // tsbSaveSystemDetailsReport
             // 
@@ -1052,7 +1052,7 @@ namespace PCFerret
             this.tsbSaveSystemDetailsReport.Name = "tsbSaveSystemDetailsReport";
             this.tsbSaveSystemDetailsReport.Size = new System.Drawing.Size(23, 22);
             this.tsbSaveSystemDetailsReport.ToolTipText = "Save Report";
-            this.tsbSaveSystemDetailsReport.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.tsbSaveSystemDetailsReport.Click += new System.EventHandler(this.tsbSaveSystemDetailsReport_Click);
             // 
             // tsbSystemDetailsHelp
             // 
@@ -1538,7 +1538,7 @@ namespace PCFerret
             this.tsFileSuffixCom.Text = "Visit FileSuffix.com (External Website)";
             this.tsFileSuffixCom.ToolTipText = "Get more information on this file extension from FileSuffix.com (External Websit" +
     "e)";
-            this.tsFileSuffixCom.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.tsFileSuffixCom.Click += new System.EventHandler(this.tsbFileSuffixCom_Click);
             // 
             // tmsFFBTPrintFileList
             // 
@@ -1573,7 +1573,7 @@ namespace PCFerret
             this.toolStripSeparator5,
             this.tsbPrintFFBT,
             this.tsbSaveFFBT,
-            this.toolStripButton11});
+            this.tsbFFBTHelp});
             this.tsFindFileByType.Location = new System.Drawing.Point(3, 3);
             this.tsFindFileByType.Name = "tsFindFileByType";
             this.tsFindFileByType.Size = new System.Drawing.Size(770, 25);
@@ -1590,7 +1590,7 @@ namespace PCFerret
             this.tsbStopFFBT.Name = "tsbStopFFBT";
             this.tsbStopFFBT.Size = new System.Drawing.Size(23, 22);
             this.tsbStopFFBT.ToolTipText = "Stop Processing";
-            this.tsbStopFFBT.Click += new System.EventHandler(this.tbsStopFFBT_Click);
+            this.tsbStopFFBT.Click += new System.EventHandler(this.tsbStopFFBT_Click);
             // 
             // tsbGoFFBT
             // 
@@ -1662,7 +1662,7 @@ namespace PCFerret
             this.tsbFileSuffixCom.Size = new System.Drawing.Size(23, 22);
             this.tsbFileSuffixCom.ToolTipText = "Get more information on this file extension from FileSuffix.com (External Websit" +
     "e)";
-            this.tsbFileSuffixCom.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.tsbFileSuffixCom.Click += new System.EventHandler(this.tsbFileSuffixCom_Click);
             // 
             // toolStripSeparator5
             // 
@@ -1691,16 +1691,16 @@ namespace PCFerret
             this.tsbSaveFFBT.ToolTipText = "Save Selected Result(s)";
             this.tsbSaveFFBT.Click += new System.EventHandler(this.tsbSaveFFBT_Click);
             // 
-            // toolStripButton11
+            // tsbFFBTHelp
             // 
-            this.toolStripButton11.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton11.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton11.Image")));
-            this.toolStripButton11.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton11.Name = "toolStripButton11";
-            this.toolStripButton11.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton11.Text = "Help";
-            this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.tsbFFBTHelp.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbFFBTHelp.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbFFBTHelp.Image = ((System.Drawing.Image)(resources.GetObject("tsbFFBTHelp.Image")));
+            this.tsbFFBTHelp.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbFFBTHelp.Name = "tsbFFBTHelp";
+            this.tsbFFBTHelp.Size = new System.Drawing.Size(23, 22);
+            this.tsbFFBTHelp.Text = "Help";
+            this.tsbFFBTHelp.Click += new System.EventHandler(this.tsbFFBTHelp_Click);
             // 
             // ilTabs
             // 

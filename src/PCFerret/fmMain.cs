@@ -85,7 +85,7 @@ namespace PCFerret
         private PrintDialog pdADSReport;
         private ToolStrip tsSystemDetails;
         private ToolStripButton tsBtnRefresh;
-        private ToolStripButton toolStripButton4;
+        private ToolStripButton tsbPrintSystemDetailsReport;
         private ToolStripButton tsbSaveSystemDetailsReport;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripButton tsbViewFile;
@@ -109,7 +109,7 @@ namespace PCFerret
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripButton tsbPrintFFBT;
         private ToolStripButton tsbSaveFFBT;
-        private ToolStripButton toolStripButton11;
+        private ToolStripButton tsbFFBTHelp;
         private ListView lvFFBT;
         private Label lblTagLine;
         private Label lblH2;

@@ -15,7 +15,7 @@ namespace PCFerret
         private System.Windows.Forms.Label lblOptionGeneral;
         private System.Windows.Forms.PictureBox pbOptionFFBT;
         private System.Windows.Forms.Panel pnlButtons;
-        private System.Windows.Forms.Button btnCloseHexViewer;
+        private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Splitter splitter1;
         private System.Windows.Forms.Panel pnlOptionsFFBT;
         private System.Windows.Forms.CheckBox cbFFBTMUI;
@@ -30,7 +30,7 @@ namespace PCFerret
         private System.Windows.Forms.Panel pnlGeneral;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label lblHeadingGeneral;
-        private System.Windows.Forms.CheckBox cbOptionsFFBTCheckOnStartup;
+        private System.Windows.Forms.CheckBox cbGeneralCheckForUpdatesOnStartup;
         private System.Windows.Forms.Label lblHelpL2;
         private System.Windows.Forms.Label lblHelpL1;
         private System.Windows.Forms.CheckBox cbFFBTAX;
@@ -70,7 +70,7 @@ namespace PCFerret
         /// <summary>
         /// Nothing needs saving on close, because every checkbox change has already been saved.
         /// </summary>
-        private void btnCloseHexViewer_Click(object sender, System.EventArgs e)
+        private void btnClose_Click(object sender, System.EventArgs e)
         {
             Close();
         }
@@ -119,7 +119,7 @@ namespace PCFerret
             System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, "45");
         }
 
-        private void cbOptionsFFBTCheckOnStartup_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
+        private void cbGeneralCheckForUpdatesOnStartup_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
             System.Windows.Forms.Help.ShowHelp(this, LanviTra.PCFGlobals.helpPath, "45");
         }
@@ -165,7 +165,7 @@ namespace PCFerret
             // The order of these assignments does not matter. Each checkbox maps to exactly one
             // setting and no handler reads another checkbox.
             cbFFBTLongWaitWarning.Checked = Properties.Settings.Default.FFBTLongWaitWarning;
-            cbOptionsFFBTCheckOnStartup.Checked = Properties.Settings.Default.GeneralCheckForUpdatesOnStartup;
+            cbGeneralCheckForUpdatesOnStartup.Checked = Properties.Settings.Default.GeneralCheckForUpdatesOnStartup;
             cbFFBTDll.Checked = Properties.Settings.Default.FFBTDll;
             cbFFBTPyd.Checked = Properties.Settings.Default.FFBTPyd;
             cbFFBTMUI.Checked = Properties.Settings.Default.FFBTMUI;
@@ -187,11 +187,11 @@ namespace PCFerret
         /// This is the only General-page setting. Its checkbox lives on pnlGeneral, while the
         /// long-wait warning checkbox sits on the Find Files By Type page.
         /// </summary>
-        private void cbOptionsFFBTCheckOnStartup_CheckedChanged(object sender, System.EventArgs e)
+        private void cbGeneralCheckForUpdatesOnStartup_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
-                if (cbOptionsFFBTCheckOnStartup.Checked)
+                if (cbGeneralCheckForUpdatesOnStartup.Checked)
                 {
                     Properties.Settings.Default.GeneralCheckForUpdatesOnStartup = true;
                 }
@@ -546,13 +546,13 @@ namespace PCFerret
             this.lblOptionFFBT = new System.Windows.Forms.Label();
             this.lblOptionGeneral = new System.Windows.Forms.Label();
             this.pnlButtons = new System.Windows.Forms.Panel();
-            this.btnCloseHexViewer = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.pnlOptionsFFBT = new System.Windows.Forms.Panel();
             this.pnlGeneral = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.lblHeadingGeneral = new System.Windows.Forms.Label();
-            this.cbOptionsFFBTCheckOnStartup = new System.Windows.Forms.CheckBox();
+            this.cbGeneralCheckForUpdatesOnStartup = new System.Windows.Forms.CheckBox();
             this.cbFFBTMSP = new System.Windows.Forms.CheckBox();
             this.pnlHeader = new System.Windows.Forms.Panel();
             this.lblHeader = new System.Windows.Forms.Label();
@@ -679,24 +679,24 @@ namespace PCFerret
             // 
             this.pnlButtons.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
             this.pnlButtons.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlButtons.Controls.Add(this.btnCloseHexViewer);
+            this.pnlButtons.Controls.Add(this.btnClose);
             this.pnlButtons.Location = new System.Drawing.Point(-1, 435);
             this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new System.Drawing.Size(451, 49);
             this.pnlButtons.TabIndex = 17;
             // 
-            // btnCloseHexViewer
+            // btnClose
             // 
-            this.btnCloseHexViewer.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCloseHexViewer.Image = ((System.Drawing.Image)(resources.GetObject("btnCloseHexViewer.Image")));
-            this.btnCloseHexViewer.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnCloseHexViewer.Location = new System.Drawing.Point(186, 4);
-            this.btnCloseHexViewer.Name = "btnCloseHexViewer";
-            this.btnCloseHexViewer.Size = new System.Drawing.Size(92, 40);
-            this.btnCloseHexViewer.TabIndex = 15;
-            this.btnCloseHexViewer.Text = "         Close";
-            this.btnCloseHexViewer.UseVisualStyleBackColor = true;
-            this.btnCloseHexViewer.Click += new System.EventHandler(this.btnCloseHexViewer_Click);
+            this.btnClose.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClose.Image = ((System.Drawing.Image)(resources.GetObject("btnClose.Image")));
+            this.btnClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnClose.Location = new System.Drawing.Point(186, 4);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(92, 40);
+            this.btnClose.TabIndex = 15;
+            this.btnClose.Text = "         Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // splitter1
             // 
@@ -747,7 +747,7 @@ namespace PCFerret
             // 
             this.pnlGeneral.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlGeneral.Controls.Add(this.panel2);
-            this.pnlGeneral.Controls.Add(this.cbOptionsFFBTCheckOnStartup);
+            this.pnlGeneral.Controls.Add(this.cbGeneralCheckForUpdatesOnStartup);
             this.pnlGeneral.Location = new System.Drawing.Point(-1, -1);
             this.pnlGeneral.Name = "pnlGeneral";
             this.pnlGeneral.Size = new System.Drawing.Size(284, 436);
@@ -773,19 +773,19 @@ namespace PCFerret
             this.lblHeadingGeneral.Text = "General";
             this.lblHeadingGeneral.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // cbOptionsFFBTCheckOnStartup
+            // cbGeneralCheckForUpdatesOnStartup
             // 
-            this.cbOptionsFFBTCheckOnStartup.AutoSize = true;
-            this.cbOptionsFFBTCheckOnStartup.Checked = true;
-            this.cbOptionsFFBTCheckOnStartup.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbOptionsFFBTCheckOnStartup.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbOptionsFFBTCheckOnStartup.Location = new System.Drawing.Point(37, 41);
-            this.cbOptionsFFBTCheckOnStartup.Name = "cbOptionsFFBTCheckOnStartup";
-            this.cbOptionsFFBTCheckOnStartup.Size = new System.Drawing.Size(221, 21);
-            this.cbOptionsFFBTCheckOnStartup.TabIndex = 8;
-            this.cbOptionsFFBTCheckOnStartup.Text = "Check For Updates On Startup";
-            this.cbOptionsFFBTCheckOnStartup.UseVisualStyleBackColor = true;
-            this.cbOptionsFFBTCheckOnStartup.CheckedChanged += new System.EventHandler(this.cbOptionsFFBTCheckOnStartup_CheckedChanged);
+            this.cbGeneralCheckForUpdatesOnStartup.AutoSize = true;
+            this.cbGeneralCheckForUpdatesOnStartup.Checked = true;
+            this.cbGeneralCheckForUpdatesOnStartup.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.cbGeneralCheckForUpdatesOnStartup.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cbGeneralCheckForUpdatesOnStartup.Location = new System.Drawing.Point(37, 41);
+            this.cbGeneralCheckForUpdatesOnStartup.Name = "cbGeneralCheckForUpdatesOnStartup";
+            this.cbGeneralCheckForUpdatesOnStartup.Size = new System.Drawing.Size(221, 21);
+            this.cbGeneralCheckForUpdatesOnStartup.TabIndex = 8;
+            this.cbGeneralCheckForUpdatesOnStartup.Text = "Check For Updates On Startup";
+            this.cbGeneralCheckForUpdatesOnStartup.UseVisualStyleBackColor = true;
+            this.cbGeneralCheckForUpdatesOnStartup.CheckedChanged += new System.EventHandler(this.cbGeneralCheckForUpdatesOnStartup_CheckedChanged);
             // 
             // cbFFBTMSP
             // 

@@ -287,7 +287,7 @@ namespace PCFerret
                         {
                             row[1] = fs.Extension.Substring(1);
                         }
-                        row[2] = ((FileAttributes)fs.Attributes).ToString();
+                        row[2] = fs.Attributes.ToString();
                         row[3] = adsInfo.Name.ToString();
                         adsExtension = Path.GetExtension(row[3]);
                         if (adsExtension == "")

@@ -14,7 +14,7 @@ namespace PCFerret
         /// </summary>
         private static string[] lvItemList = new string[8];
 
-        // amendment flags for open/last accessed/MFT amendment
+        // set when the system does not update last-access times; listed access times get " *"
         private static bool lastAccessedDisabled = false;
 
         // ==== error and progress for traverse folders =======================
@@ -25,14 +25,14 @@ namespace PCFerret
         // single instance of fileid for array traversal
         private LanviTra.FileID fileID = new LanviTra.FileID();
 
-        // bool to indicate that an export is running right now
+        // bool to indicate that a Find File By Type search is running right now
         private static bool fFFBTRunning = false;
 
-        // fix the extension count
+        // the number of ADS rows flagged as suspected executables or invalid zone identifiers
         private static int exeCount = 0;
 
-        // for tally: only tally name etc. once per task.
-        private static bool firstTimeFFTBCalled = true;
+        // a missing folder is reported only for the folder a search starts in
+        private static bool firstTimeFFBTCalled = true;
 
         // for ADS scan results, for shut-down context check.
         private static bool fADSRunning = false;
@@ -50,8 +50,8 @@ namespace PCFerret
         private static long streamCount = 0L;
 
         /// <summary>
-        /// Counters for the hash compare run; they are int, unlike the long tally counters above,
-        /// so they overflow past about 2.1 billion entries.
+        /// Counters for the Find File By Type search; they are int, unlike the long tally counters
+        /// above, so they overflow past about 2.1 billion entries.
         /// </summary>
         private static int dCountFFBT = 0;
         private static int fCountFFBT = 0;

@@ -463,10 +463,10 @@ namespace PCFerret
                 }
                 catch (DirectoryNotFoundException)
                 {
-                    // A missing folder is reported only while firstTimeFFTBCalled is set. Entering
+                    // A missing folder is reported only while firstTimeFFBTCalled is set. Entering
                     // a subfolder clears the flag, so later missing folders fall through with
                     // fileList still null.
-                    if (firstTimeFFTBCalled)
+                    if (firstTimeFFBTCalled)
                     {
                         MessageBox.Show("Folder not found.\n\nThis folder may have been renamed or deleted.\n\nTo continue, press the OK button and modify the folder selection.",
                             "PCFerret - Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -511,7 +511,7 @@ namespace PCFerret
 
                         // Clears the first-call flag before the recursion, so a folder vanishing
                         // mid-scan produces no dialog.
-                        firstTimeFFTBCalled = false;
+                        firstTimeFFBTCalled = false;
                         // The nested call's result is ignored, so an abort inside it is caught by
                         // the next fUserAbort check at this level.
                         processFFBTDirectory(dir, fileSearchPattern, searchSubfolder, false);

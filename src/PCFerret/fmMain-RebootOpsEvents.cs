@@ -32,7 +32,7 @@ namespace PCFerret
             int itemNumber;
             string fqfn;
             char[] splitTrim = { '\\' };
-            string software;
+            string attributes;
 
 
 
@@ -95,10 +95,10 @@ namespace PCFerret
             {
                 // FileAttributes.ToString gives "Normal" only when no other attribute is set, so
                 // that single value is replaced with readable text.
-                software = FileOps[itemNumber].fInfo.Attributes.ToString();
-                if (software == "Normal")
+                attributes = FileOps[itemNumber].fInfo.Attributes.ToString();
+                if (attributes == "Normal")
                 {
-                    software = "No Attributes Set.";
+                    attributes = "No Attributes Set.";
                 }
                 wbAdditionalInfo.Document.Write("<table width=\"100%\" border=\"1\" cellspacing=\"0\" cellpadding=\"2\">");
                 wbAdditionalInfo.Document.Write("<tr>");
@@ -130,7 +130,7 @@ namespace PCFerret
                 wbAdditionalInfo.Document.Write("</tr>");
                 wbAdditionalInfo.Document.Write("<tr>");
                 wbAdditionalInfo.Document.Write("<td><font size=\"2\" face=\"Arial, Helvetica, sans-serif\"><b>Attributes</b></font></td>");
-                wbAdditionalInfo.Document.Write("<td><font size=\"2\" face=\"Arial, Helvetica, sans-serif\">" + software + "</font></td>");
+                wbAdditionalInfo.Document.Write("<td><font size=\"2\" face=\"Arial, Helvetica, sans-serif\">" + attributes + "</font></td>");
                 wbAdditionalInfo.Document.Write("<td><font size=\"2\" face=\"Arial, Helvetica, sans-serif\"><b>Created</b></font></td>");
                 wbAdditionalInfo.Document.Write("<td><font size=\"2\" face=\"Arial, Helvetica, sans-serif\">" + FileOps[itemNumber].fInfo.CreationTime.ToString() + "</font></td>");
                 wbAdditionalInfo.Document.Write("</tr>");
@@ -226,14 +226,14 @@ namespace PCFerret
             int Ai = 0;
             int lvCount = 0;
             int sCount = 0;
-            string[] newSingle;
+            string[] regLines;
 
 
 
             lvCount = listviewRebootOperations.Items.Count;
             // Two slots per list row. Each case below fills both slots of its pair, so the array
             // comes out exactly full.
-            newSingle = new string[lvCount * 2];
+            regLines = new string[lvCount * 2];
 
 
             // sCount moves twice per entry: once with ++sCount inside the case and once in the
@@ -245,25 +245,25 @@ namespace PCFerret
                     // Operation 1 writes an empty destination string, which Windows treats as a
                     // delete at restart.
                     case 1:
-                        newSingle[sCount] = "\\??\\" + FileOps[Ai].fqfnSource;
-                        newSingle[++sCount] = "";
+                        regLines[sCount] = "\\??\\" + FileOps[Ai].fqfnSource;
+                        regLines[++sCount] = "";
                         break;
 
                     case 2:
 
                     case 3:
                         {
-                            newSingle[sCount] = "\\??\\" + FileOps[Ai].fqfnSource;
+                            regLines[sCount] = "\\??\\" + FileOps[Ai].fqfnSource;
 
                             // A leading "!" on the destination tells the Session Manager to
                             // replace an existing target file.
                             if (FileOps[Ai].isOverwrite)
                             {
-                                newSingle[++sCount] = "!\\??\\" + FileOps[Ai].fqfnDest;
+                                regLines[++sCount] = "!\\??\\" + FileOps[Ai].fqfnDest;
                             }
                             else
                             {
-                                newSingle[++sCount] = "\\??\\" + FileOps[Ai].fqfnDest;
+                                regLines[++sCount] = "\\??\\" + FileOps[Ai].fqfnDest;
                             }
 
                             break;
@@ -276,7 +276,7 @@ namespace PCFerret
                 // Registry.SetValue with a string[] stores a REG_MULTI_SZ value. Writing under
                 // HKLM needs administrator rights, so a failure here is reported as a rights
                 // problem.
-                Registry.SetValue(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Control\Session Manager", "PendingFileRenameOperations", newSingle);
+                Registry.SetValue(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Control\Session Manager", "PendingFileRenameOperations", regLines);
             }
             catch
             {

@@ -122,7 +122,6 @@ namespace PCFerret.Tests
             }
         }
 
-        /// <summary>Needs Utilities.removeReadOnlyAttribFromFile (another helper's placeholder).</summary>
         [Fact]
         public void SaveReplacesAReadOnlyFile()
         {
@@ -169,9 +168,7 @@ namespace PCFerret.Tests
         }
 
         /// <summary>
-        /// The saved Find File By Type report's header names the user and the computer. (The
-        /// table after it needs Utilities.LastAccessDisabled, another helper's placeholder; the
-        /// header is written before it.)
+        /// The saved Find File By Type report's header names the user and the computer.
         /// </summary>
         [Fact]
         public void SavedFileListReportNamesTheUserAndTheComputer()

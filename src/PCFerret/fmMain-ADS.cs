@@ -278,7 +278,7 @@ namespace PCFerret
                     // When ZI is off, Zone.Identifier streams are not listed; the other streams are.
                     if (ZI || string.Compare(adsInfo.Name, "Zone.Identifier", true) != 0)
                     {
-                        row[0] = adsInfo.FilePath.ToString();
+                        row[0] = adsInfo.FilePath;
                         if (fs.Extension == "")
                         {
                             row[1] = "---";
@@ -288,7 +288,7 @@ namespace PCFerret
                             row[1] = fs.Extension.Substring(1);
                         }
                         row[2] = fs.Attributes.ToString();
-                        row[3] = adsInfo.Name.ToString();
+                        row[3] = adsInfo.Name;
                         adsExtension = Path.GetExtension(row[3]);
                         if (adsExtension == "")
                         {

@@ -160,7 +160,7 @@ namespace PCFerret
                 frmHexView.ADSFile = true;
                 frmHexView.ADSFileName = lvADS.Items[lvADS.FocusedItem.Index].SubItems[3].Text;
 
-                long.TryParse(lvADS.Items[lvADS.FocusedItem.Index].SubItems[5].Text.ToString().Replace(",", null), out iStandardFileSize);
+                long.TryParse(lvADS.Items[lvADS.FocusedItem.Index].SubItems[5].Text.Replace(",", null), out iStandardFileSize);
 
                 frmHexView.ADSFileSize = iStandardFileSize;
             }
@@ -408,7 +408,7 @@ namespace PCFerret
 
             // Copy The File
             long iStandardFileSize;
-            long.TryParse(lvADS.Items[lvADS.FocusedItem.Index].SubItems[5].Text.ToString().Replace(",", null), out iStandardFileSize);
+            long.TryParse(lvADS.Items[lvADS.FocusedItem.Index].SubItems[5].Text.Replace(",", null), out iStandardFileSize);
 
             if (Utilities.copyADSFile(sSourcePathName + ":" + sADSToCopyName,
                     saveCopyADSToFile.FileName, iStandardFileSize) == false)

@@ -48,7 +48,7 @@ namespace PCFerret
             catch (Exception ex)
             {
                 lvItemList[4] = "---";
-                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
             // All three times are UTC to match the "(UTC)" headings in the printed and saved

@@ -461,10 +461,10 @@ namespace PCFerret
             {
                 htmlText.Append("<tr>");
                 // Cell text is HTML-encoded because paths can contain '&' and '<'.
-                htmlText.Append("<td>" + WebUtility.HtmlEncode(lvi.SubItems[0].Text.ToString()) + "</td>" +
-                    "<td>" + WebUtility.HtmlEncode(lvi.SubItems[1].Text.ToString()) + "</td>" +
-                    "<td>" + WebUtility.HtmlEncode(lvi.SubItems[2].Text.ToString()) + "</td>" +
-                    "<td>" + WebUtility.HtmlEncode(lvi.SubItems[3].Text.ToString()) + "</td>");
+                htmlText.Append("<td>" + WebUtility.HtmlEncode(lvi.SubItems[0].Text) + "</td>" +
+                    "<td>" + WebUtility.HtmlEncode(lvi.SubItems[1].Text) + "</td>" +
+                    "<td>" + WebUtility.HtmlEncode(lvi.SubItems[2].Text) + "</td>" +
+                    "<td>" + WebUtility.HtmlEncode(lvi.SubItems[3].Text) + "</td>");
                 htmlText.Append("</tr>");
             }
             htmlText.Append("</table>\n");

@@ -187,13 +187,11 @@ namespace PCFerret
                 {
                     if (executableItem.ToString() == "Program (EXE, COM, PIF, SCR, BIN)")
                     {
-                        bool isExecutable = false;
                         // A new Executables instance is used for each check because byAnalysis,
                         // which is read after the call, belongs to that instance and reports how
                         // its result was reached.
                         LanviTra.Executables executables = new LanviTra.Executables();
-                        isExecutable = executables.IsFileExecutable(fqfn, false, true, false, true);
-                        if (isExecutable)
+                        if (executables.IsFileExecutable(fqfn, false, true, false, true))
                         {
                             this.addItemToLv(fileName, fileExt, folder);
                             // When a DLL is found by analysis, the row is yellow instead of red.
@@ -218,12 +216,10 @@ namespace PCFerret
                     }
                     if (executableItem.ToString() == "Scripts (BAT, CMD, VBS, WS, etc)")
                     {
-                        bool isScript = false;
                         LanviTra.Executables scriptExecutables = new LanviTra.Executables();
                         // The flags differ from the Program call in the third and fifth arguments,
                         // and that difference is what chooses a script check over a program check.
-                        isScript = scriptExecutables.IsFileExecutable(fqfn, false, true, true, false);
-                        if (isScript)
+                        if (scriptExecutables.IsFileExecutable(fqfn, false, true, true, false))
                         {
                             this.addItemToLv(fileName, fileExt, folder);
                             // A script found by analysis is marked red unless its extension is one
@@ -296,7 +292,7 @@ namespace PCFerret
                 }
                 // Reads the first 0x20 bytes. A non-zero result stops the whole encryption loop
                 // for this file, so a file that cannot be read ends the loop rather than failing.
-                if (LanviTra.Utilities.getFileHeaderData(fqfn, ref encryptionHeader, 0, 0x20) != 0)
+                if (LanviTra.Utilities.getFileHeaderData(fqfn, ref encryptionHeader, 0, encryptionHeader.Length) != 0)
                 {
                     break;
                 }
@@ -446,8 +442,7 @@ namespace PCFerret
                 // The header is read again for each ticked item. A read error or an unknown format
                 // ends the loop for this file, because the result would be the same for the
                 // remaining items.
-                int headerResult = LanviTra.Utilities.getFileHeaderData(fqfn, ref lpBuffer, 0, 0x20);
-                if (headerResult != 0)
+                if (LanviTra.Utilities.getFileHeaderData(fqfn, ref lpBuffer, 0, lpBuffer.Length) != 0)
                 {
                     break;
                 }
@@ -670,14 +665,13 @@ namespace PCFerret
                     }
                     continue;
                 }
-                int headerResult = LanviTra.Utilities.getFileHeaderData(fqfn, ref lpBuffer, 0, 0x20);
-                if (headerResult != 0)
+                if (LanviTra.Utilities.getFileHeaderData(fqfn, ref lpBuffer, 0, lpBuffer.Length) != 0)
                 {
                     break;
                 }
                 // Image detection needs the footer as well as the header. If the footer cannot be
                 // read, the whole image loop ends.
-                if (!LanviTra.Utilities.getFileFooterData(fqfn, ref footerBuffer, 0x12))
+                if (!LanviTra.Utilities.getFileFooterData(fqfn, ref footerBuffer, footerBuffer.Length))
                 {
                     break;
                 }
@@ -1024,8 +1018,7 @@ namespace PCFerret
                     }
                     continue;
                 }
-                int headerResult = LanviTra.Utilities.getFileHeaderData(fqfn, ref lpBuffer, 0, 0x20);
-                if (headerResult != 0)
+                if (LanviTra.Utilities.getFileHeaderData(fqfn, ref lpBuffer, 0, lpBuffer.Length) != 0)
                 {
                     break;
                 }

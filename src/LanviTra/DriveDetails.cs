@@ -16,7 +16,7 @@ namespace LanviTra
                 double AvailableSpace;
                 double UsedSpace;
                 double FreeSpace;
-                string p;
+                string model;
                 string retStr = null;
 
                 foreach (DriveInfo d in DriveInfo.GetDrives())
@@ -28,10 +28,10 @@ namespace LanviTra
                         retStr = retStr + "<span style=\"background:#DCDCDC\"><b>Drive Letter: " + d.Name.ToUpper().Substring(0, 1) + "</b></span><br>\n";
                         //Make/model is classified data so might not always be displayed
 
-                        p = GetDriveModel(d.Name.ToUpper().Substring(0, Math.Min(2, d.Name.Length)));
+                        model = GetDriveModel(d.Name.ToUpper().Substring(0, Math.Min(2, d.Name.Length)));
                         // An empty model string means the WMI association chain found no physical
                         // disk.
-                        if (p != "")
+                        if (model != "")
                             retStr = retStr + "Make/Model: " + GetDriveModel(d.Name.ToUpper().Substring(0, Math.Min(2, d.Name.Length))) + "<br>\n";
                         else
                             retStr = retStr + "Make/Model: Data not available<br>\n";

@@ -22,7 +22,7 @@ namespace LanviTra
             string outStr = null;
             string query = null;
             string NameSpace = null;
-            string b = null;
+            string productType = null;
             int count = 0;
             // Windows XP exposes the older SecurityCenter namespace with different property names,
             // so both the namespace and the output layout depend on this flag.
@@ -37,15 +37,15 @@ namespace LanviTra
             {
                 case 1:
                     query = "AntiVirusProduct";
-                    b = "Antivirus";
+                    productType = "Antivirus";
                     break;
                 case 2:
                     query = "AntiSpywareProduct";
-                    b = "Antispyware";
+                    productType = "Antispyware";
                     break;
                 case 3:
                     query = "FirewallProduct";
-                    b = "Firewall";
+                    productType = "Firewall";
                     break;
             }
 
@@ -99,7 +99,7 @@ namespace LanviTra
                         outStr = outStr + "<b><i>Note: Some of the listed antivirus products may be old software which was not properly uninstalled. <font size=\"1\"><a href=\"http://support.microsoft.com/kb/980867\" target=\"_blank\">(?)</a></font></b></i><br>";
                 }
                 else
-                    outStr = outStr + "No " + b + " detected.";
+                    outStr = outStr + "No " + productType + " detected.";
             }
             catch
             {
